@@ -1,0 +1,28 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ElneVio.CustomControls
+{
+    /// <summary>
+    /// Progress bar painted by hand so the fill colour can be chosen.
+    /// </summary>
+    public class CustomProgressBar : ProgressBar
+    {
+        public CustomProgressBar()
+        {
+            SetStyle(ControlStyles.UserPaint, true);
+        }
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            Rectangle rec = e.ClipRectangle;
+
+            // Fill width is the value fraction of the clip width less a 4-pixel margin; e.g. 200
+            // wide at 50 of 100 gives 96.
+            rec.Width = (int)(rec.Width * ((double)Value / Maximum)) - 4;
+            if (ProgressBarRenderer.IsSupported)
+                ProgressBarRenderer.DrawHorizontalBar(e.Graphics, e.ClipRectangle);
+            rec.Height = rec.Height - 4;
+            e.Graphics.FillRectangle(Brushes.Gainsboro, 2, 2, rec.Width, rec.Height);
+        }
+    }
+}
