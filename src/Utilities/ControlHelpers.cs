@@ -1,3 +1,4 @@
+using ElneVio.CustomControls;
 using ElneVio.Views;
 using System.Windows.Forms;
 

@@ -54,9 +54,9 @@ namespace ElneVio.Utilities
                 btnExcel.ForeColor = Color.Transparent;
                 btnExcel.Size = new Size(35, 30);
 
-                if (pozisyon == Pozisyon.SagUst)
+                if (pozisyon == Pozisyon.SolUst)
                 {
-                    // Both positions put the button at the table's left edge; SagUst places it
+                    // Both positions put the button at the table's left edge; SolUst places it
                     // just above the table with a 5-pixel gap and SolAlt just below it.
                     btnExcel.Location = new Point(tablo.Left, tablo.Top - btnExcel.Height - 5);
                 }

@@ -118,6 +118,8 @@ namespace ElneVio.Views.Admin
             MessageBox.Show("Sahipsiz Malzemeler: " + MSahipsiz);
             MessageBox.Show("Kayıp Makinalar: " + listsahipsiz.Count);
             MessageBox.Show("Kayıp Malzemeler: " + listkayip.Count);
+            InsertMakinaList(listMakina);
+            InsertMakinaMalzemeList(listMakinaMalzemeleri);
         }
 
         private void tablolariOlustur(string islem)

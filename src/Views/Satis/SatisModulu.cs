@@ -342,7 +342,7 @@ namespace ElneVio.Views.Satis
                 pBox.Image = Properties.Resources.giphy;
                 panelMedia.Controls.Add(pBox);
 
-                if (media.Type == Media.Types.Fotograf)
+                if (media.Type == Media.Types.Image)
                 {
                     using (WebClient client = new WebClient())
                     {
@@ -424,7 +424,7 @@ namespace ElneVio.Views.Satis
 
         private List<Para> GetDovizKurlari()
         {
-            string url = "http://www.tcmb.gov.tr/kurlar/today.xml";
+            string url = Program.DovizKurlariUrl ?? "http://www.tcmb.gov.tr/kurlar/today.xml";
 
             var paralar = new List<Para>();
             paralar.Add(new Para { Birimi = "Dolar", ResmiAdi = "ABD DOLARI", Simgesi = '$' });

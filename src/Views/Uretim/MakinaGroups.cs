@@ -277,7 +277,7 @@ namespace ElneVio.Views.Uretim
                 // response. Every branch resets the cursor set above.
                 if (response.State == 1)
                 {
-                    this.SendNotification("Kaydedildi");
+                    ControlHelpers.SendNotification(this, "Kaydedildi");
                     var ids = response.Message.DeserializeObject<List<int>>();
                     // Ids are assigned by position, so the response must list the new ids in the
                     // same order as addList.

@@ -308,7 +308,7 @@ namespace ElneVio.Views.Uretim
         /// <summary>
         /// Media is handled before the request so that mediaNames lists exactly the names the
         /// server should keep, in panel order. Already uploaded media keep their name. New ones are
-        /// renamed from the machine id and, for images, uploaded, and are listed only if the upload
+        /// renamed from the machine id and uploaded, and are listed only if the upload
         /// reports state 1.
         /// </summary>
         private void Update(string adedi, string islemeZamani)
@@ -335,10 +335,7 @@ namespace ElneVio.Views.Uretim
                                 // media name.
                                 var path = media.Url;
                                 media.SetName(makinaUpdate.Id);
-                                if (media.Type == Models.Media.Types.Image)
-                                {
-                                    media.Uploaded = MediaHelper.ImageUpload(media).State == 1;
-                                }
+                                media.Uploaded = MediaHelper.ImageUpload(media).State == 1;
                                 if (media.Uploaded)
                                 {
                                     mediaNames.Add(media.Name);

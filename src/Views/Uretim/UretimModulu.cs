@@ -267,7 +267,7 @@ namespace ElneVio.Views.Uretim
 			TreeNode nodeMakina = treeViewMakinalar.Nodes[makina.Id.ToString()];
 			foreach (var m in makina.Maliyetler)
 			{
-				if (m.Turu.Key == Makina.Maliyet.Tur.Keys.Malzemeler)
+				if (m.Turu.Key == Makina.Maliyet.Tur.Keys.Malzeme)
 				{
 					nodeMakina.Nodes.Add(m.Id.ToString(), m.Adi);
 				}
@@ -284,7 +284,7 @@ namespace ElneVio.Views.Uretim
 			// materials cost.
 			foreach (var m in makina.Maliyetler)
 			{
-				if (m.Turu.Key == Makina.Maliyet.Tur.Keys.Malzemeler)
+				if (m.Turu.Key == Makina.Maliyet.Tur.Keys.Malzeme)
 				{
 					node.Nodes.Add(m.Id.ToString(), m.Adi);
 				}
@@ -641,7 +641,7 @@ namespace ElneVio.Views.Uretim
 			var item = listViewMalzemeler.SelectedItems[0];
 			var maliyet = selectedMakina.Maliyetler.Single(x => x.Id == Convert.ToInt32(item.Name));
 
-			if (maliyet.Turu.Key != Makina.Maliyet.Tur.Keys.Malzemeler)
+			if (maliyet.Turu.Key != Makina.Maliyet.Tur.Keys.Malzeme)
 			{
 				return;
 			}
@@ -1774,7 +1774,7 @@ namespace ElneVio.Views.Uretim
 				treeViewMakinalar.SelectedNode = null;
 				makinaNode.Remove();
 				var makina = ListMakina.Single(m => m.Id.ToString() == makinaNode.Name);
-				makina.Order = targetIndex;
+				makina.Order = targetIndex + 1;
 				parentNode.Nodes.Insert(targetIndex, makinaNode);
 				treeViewMakinalar.SelectedNode = makinaNode;
 			}
@@ -1813,7 +1813,7 @@ namespace ElneVio.Views.Uretim
 			makinaNode.Remove();
 			if (UpdateMakinaOrders(taşınacakMakinalar))
 			{
-				makina.Order = targetIndex;
+				makina.Order = targetIndex + 1;
 				parentNode.Nodes.Insert(targetIndex, makinaNode);
 			}
 			else

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+
+namespace ElneVio.Models
+{
+    public class MakinaGroup : ICloneable
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public int Order { get; set; }
+        public bool Displayed { get; set; }
+
+        public object Clone()
+        {
+            return MemberwiseClone();
+        }
+
+        public override string ToString() => Name;
+
+        public class Liste
+        {
+            public List<MakinaGroup> Groups { get; set; }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using ElneVio.Models;
+using System.Windows.Forms;
+
+namespace ElneVio.Views.Admin
+{
+    // GECICI İSKELET: yerine gerçek form yazılacak
+    public partial class AdminKullaniciGirisi : Form
+    {
+        public AdminKullaniciGirisi() { }
+    }
+}
