@@ -297,6 +297,12 @@ namespace ElneVio.Views.Uretim
                         }
                         groups.Add(group);
                     }
+                    // A deleted group's machines go to the end of "Diğer Makinalar" (Id 0), as on the server.
+                    foreach (var makina in SenderPage.ListMakina.Where(m => groupsDelete.Exists(g => g.Id == m.GroupId)))
+                    {
+                        makina.GroupId = 0;
+                        makina.Order = 0;
+                    }
                     // The calling page receives the groups in displayed order, with the new ids
                     // filled in, before it redraws.
                     SenderPage.ListMakinaGroup = groups;

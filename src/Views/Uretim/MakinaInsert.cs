@@ -96,6 +96,7 @@ namespace ElneVio.Views.Uretim
                     textBoxAciklama.Text = makinaUpdate.Aciklamasi;
 
                     btnResimSec.Visible = true;
+                    btnVideoSec.Visible = true;
                     // CreateDirectory returns the existing folder when it is already there. The
                     // media cache is set up only in update mode, which is also the only mode that
                     // shows media.
@@ -239,6 +240,7 @@ namespace ElneVio.Views.Uretim
                         IslemeZamani = Convert.ToInt16(islemeZamani),
                         Aciklamasi = textBoxAciklama.Text,
                         Ozellikler = GetMakinaOzellikleri(),
+                        Medias = new List<Models.Media>(),
                         GroupId = (cmbBoxGroup.SelectedItem as MakinaGroup).Id,
                     };
 
@@ -401,6 +403,8 @@ namespace ElneVio.Views.Uretim
                         makinaUpdate.IslemeZamani = Convert.ToInt16(islemeZamani);
                         makinaUpdate.Aciklamasi = requestParameters["aciklama"];
                         makinaUpdate.GroupId = (cmbBoxGroup.SelectedItem as MakinaGroup).Id;
+                        // A machine moved to another group goes to its end, like its node below.
+                        if (makinaUpdate.GroupId != oldGroupId) makinaUpdate.Order = 0;
 
                         senderPage.UpdateMakinaNode(makinaUpdate, oldGroupId);
                         new TimerFormKapatma(this);
@@ -563,6 +567,11 @@ namespace ElneVio.Views.Uretim
 
                         #endregion
                     }
+                }
+                else if (media.Type == Models.Media.Types.Video && !media.Uploaded)
+                {
+                    // A picked video is a local file, not yet named: only its tile is shown.
+                    pBox.Image = Properties.Resources.Video_Dar;
                 }
                 else if (media.Type == Models.Media.Types.Video)
                 {

@@ -180,6 +180,7 @@ namespace ElneVio.Views.Uretim
 			{
 				treeViewMakinalar.Width += GenislikFarki;
 			}
+			btnMakinaAra.Location = new Point(treeViewMakinalar.Right - btnMakinaAra.Width, btnMakinaSort.Top);
 
 			// listViewMalzemeler
 			listViewMalzemeler.Location = new Point(treeViewMakinalar.Right + 10, treeViewMakinalar.Top);
@@ -195,6 +196,8 @@ namespace ElneVio.Views.Uretim
 			}
 			ShowMakinalar();
 			treeViewMakinalar.Visible = true;
+			btnMakinaSort.Visible = true;
+			btnMakinaAra.Visible = true;
 		}
 
 		private bool MakinalarGetAll()
@@ -242,7 +245,7 @@ namespace ElneVio.Views.Uretim
 
 			treeViewMakinalar.Nodes.AddRange(ListMakinaGroup.Select(g => new TreeNode($"{g.Order} - {g.Name}") { Name = g.Id.ToString(), ForeColor = Color.OrangeRed }).ToArray());
 
-			foreach (var makina in ListMakina)
+			foreach (var makina in ListMakina.OrderBy(m => m.Order))
 			{
 				// Every machine's GroupId must match a group here, or Single throws.
 				var group = ListMakinaGroup.Single(g => g.Id == makina.GroupId);
@@ -297,7 +300,7 @@ namespace ElneVio.Views.Uretim
 			}
 			else
 			{
-				parentNode.Nodes.Insert(makina.Order - 1, node);
+				parentNode.Nodes.Insert(Math.Min(makina.Order - 1, parentNode.Nodes.Count), node);
 			}
 		}
 
@@ -444,6 +447,7 @@ namespace ElneVio.Views.Uretim
 				}
 				else
 				{
+					MakinaGenelUretimVeYonetimGiderleriHesapla(selectedMakina);
 					foreach (var maliyet in selectedMakina.Maliyetler)
 					{
 						// Same order as above: the amount is computed first so the labour Miktari
@@ -547,6 +551,7 @@ namespace ElneVio.Views.Uretim
 					if (malzemeler != null)
 					{
 						listViewMalzemeler.Cursor = Cursors.AppStarting;
+						ListMalzeme.RemoveAll(mmm => mmm.MakinaId == selectedMakina.Id && mmm.MaliyetId == selectedMaliyet.Id);
 						ListMalzeme.AddRange(malzemeler);
 						SelectedMaliyets.Add(selectedMaliyet);
 						listViewMalzemeler.Cursor = Cursors.Default;
@@ -1710,6 +1715,10 @@ namespace ElneVio.Views.Uretim
 				treeViewMakinalar.SelectedNode = null;
 				makinaNode.Remove();
 				makina.GroupId = Convert.ToInt32(targetGroupNode.Name);
+				foreach (var taşınan in taşınacakMakinalar)
+				{
+					ListMakina.Single(m => m.Id == taşınan.Id).Order = taşınan.Order;
+				}
 				targetGroupNode.Nodes.Insert(targetIndex, makinaNode);
 
 				UpdateNodeNumbers(targetGroupNode);
@@ -1773,8 +1782,10 @@ namespace ElneVio.Views.Uretim
 			{
 				treeViewMakinalar.SelectedNode = null;
 				makinaNode.Remove();
-				var makina = ListMakina.Single(m => m.Id.ToString() == makinaNode.Name);
-				makina.Order = targetIndex + 1;
+				foreach (var makina in taşınacakMakinalar)
+				{
+					ListMakina.Single(m => m.Id == makina.Id).Order = makina.Order;
+				}
 				parentNode.Nodes.Insert(targetIndex, makinaNode);
 				treeViewMakinalar.SelectedNode = makinaNode;
 			}
