@@ -1,0 +1,130 @@
+using ElneVio.Models;
+using ElneVio.Views;
+
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ElneVio.Tests
+{
+    /// <summary>
+    /// Test helpers: a fresh replacement server for each test (so each starts from the seed), the
+    /// client's settings pointed at it, the tr-TR culture, a message-box closer, and access to a
+    /// form's designer fields.
+    /// </summary>
+    public sealed class Ortam : IDisposable
+    {
+        public const string Anahtar = "yerel-anahtar";
+        public StubServer.Sunucu Sunucu { get; }
+        public string Adres { get; }
+        /// <summary>
+        /// Texts of the message boxes that were closed, in order.
+        /// </summary>
+        public List<string> Mesajlar { get; } = new List<string>();
+        private readonly System.Windows.Forms.Timer kapatici;
+
+        public Ortam(string kullaniciAdi = null)
+        {
+            Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("tr-TR");
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("tr-TR");
+            int port = BosPort();
+            Adres = "http://127.0.0.1:" + port + "/";
+            string seed = Path.Combine(Path.GetDirectoryName(new Uri(typeof(StubServer.Sunucu).Assembly.CodeBase).LocalPath), "seed.json");
+            Sunucu = new StubServer.Sunucu(port, Anahtar, seed);
+            Sunucu.Start();
+            Program.JsonUrl = Adres;
+            Program.Keyword = Anahtar;
+            Program.MediaUrl = Adres + "media/";
+            Program.DovizKurlariUrl = Adres + "kurlar/today.xml";
+            Program.LocalFolderPath = Path.Combine(Path.GetTempPath(), "elne-test-" + Guid.NewGuid().ToString("N"));
+            if (kullaniciAdi != null) MenuSayfasi.kullanici = Giris(kullaniciAdi, kullaniciAdi == "admin" ? "admin" : "1234");
+
+            kapatici = new System.Windows.Forms.Timer { Interval = 50 };
+            kapatici.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        Mesajlar.Add(form.Text + ": " + form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(form));
+                        form.DialogResult = Onay;
+                        form.Close();
+                    }
+                }
+            };
+            kapatici.Start();
+        }
+
+        /// <summary>
+        /// The answer given to a Yes/No message box.
+        /// </summary>
+        public DialogResult Onay { get; set; } = DialogResult.Yes;
+
+        /// <summary>
+        /// Signs in through the program's own login form.
+        /// </summary>
+        public static Kullanici Giris(string kullaniciAdi, string sifre)
+        {
+            using (var form = new GirisSayfasi())
+            {
+                form.Show();
+                Alan<TextBox>(form, "textBoxKullaniciAdi").Text = kullaniciAdi;
+                Alan<TextBox>(form, "textBoxSifre").Text = sifre;
+                Alan<Button>(form, "btnGiris").PerformClick();
+                return form.Kullanici;
+            }
+        }
+
+        public static T Alan<T>(object nesne, string ad)
+        {
+            var alan = nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)alan.GetValue(nesne);
+        }
+
+        public static void Cagir(object nesne, string metot, params object[] parametreler)
+        {
+            nesne.GetType().GetMethod(metot, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(nesne, parametreler);
+        }
+
+        /// <summary>
+        /// Pumps the message loop until the condition holds or the time runs out.
+        /// </summary>
+        public static bool Bekle(Func<bool> kosul, int milisaniye = 5000)
+        {
+            var son = DateTime.Now.AddMilliseconds(milisaniye);
+            while (DateTime.Now < son)
+            {
+                Application.DoEvents();
+                if (kosul()) return true;
+                Thread.Sleep(10);
+            }
+            return kosul();
+        }
+
+        static int BosPort()
+        {
+            var dinleyici = new TcpListener(IPAddress.Loopback, 0);
+            dinleyici.Start();
+            int port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
+            dinleyici.Stop();
+            return port;
+        }
+
+        public void Dispose()
+        {
+            kapatici.Stop();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+            Sunucu.Stop();
+        }
+    }
+}
