@@ -1,5 +1,4 @@
 using ElneVio.CustomControls;
-using ElneVio.Models;
 using ElneVio.Utilities;
 using System;
 using System.Collections.Specialized;
