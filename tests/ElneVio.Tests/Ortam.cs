@@ -52,7 +52,10 @@ namespace ElneVio.Tests
             kapatici = new System.Windows.Forms.Timer { Interval = 50 };
             kapatici.Tick += (s, e) =>
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> formlar;
+                // A loading form shown on a BackgroundWorker (LoadingHelper) may change OpenForms meanwhile.
+                try { formlar = Application.OpenForms.Cast<Form>().ToList(); } catch (InvalidOperationException) { return; }
+                foreach (Form form in formlar)
                 {
                     if (form.GetType().Name.Contains("MessageBox"))
                     {
