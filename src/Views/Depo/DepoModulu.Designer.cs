@@ -316,7 +316,7 @@ namespace ElneVio.Views.Depo
         #endregion
 
         private System.Windows.Forms.Label lblAra;
-        private System.Windows.Forms.TextBox textBoxAra;
+        public System.Windows.Forms.TextBox textBoxAra;
         private System.Windows.Forms.ContextMenuStrip sagMenuDepo;
         private System.Windows.Forms.ToolStripMenuItem sagMenuDepoInsert;
         private System.Windows.Forms.ToolStripMenuItem sagMenuDepoUretimeGonder;

@@ -25,7 +25,7 @@ namespace ElneVio.Views.Depo
         /// Ids of materials whose stock records are already in ListStokTakibi. An id is added only
         /// after a successful fetch, so a failed fetch is tried again on the next selection.
         /// </summary>
-        private List<int> selectedMalzemeIds = new List<int>();
+        public List<int> selectedMalzemeIds = new List<int>();
 
         public DepoModulu()
         {
@@ -484,9 +484,15 @@ namespace ElneVio.Views.Depo
                             // 1.
                             var selected = IListMalzeme.Single(m => m.Id == selectedMalzeme.Id);
                             IListMalzeme.Remove(selected);
+                            // After a column sort the grid shows a sorted copy, which loses the row
+                            // too; the material's cached records go, so the lists below are cleared
+                            // and then drawn for the row selected now.
+                            (dgvDepo.DataSource as BindingList<Malzeme>)?.Remove(selected);
+                            ListStokTakibi.RemoveAll(s => s.MalzemeId == selected.Id);
                             ControlHelpers.SendNotification(this, "Silindi");
                             dgvDepo.Refresh();
                             MalzemeGirisCikisGoster(selectedMalzeme.Id);
+                            dgvDepo_SelectionChanged(dgvDepo, EventArgs.Empty);
                             Cursor = Cursors.Default;
                         }
                         else if (response.State == 0)
