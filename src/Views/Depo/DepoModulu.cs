@@ -483,16 +483,17 @@ namespace ElneVio.Views.Depo
                             // The bound list entry is removed only after the server reports state
                             // 1.
                             var selected = IListMalzeme.Single(m => m.Id == selectedMalzeme.Id);
+                            // The current row is cleared first, so no other row gets selected while this one is
+                            // removed (a row selected then has no bound item yet).
+                            dgvDepo.CurrentCell = null;
                             IListMalzeme.Remove(selected);
                             // After a column sort the grid shows a sorted copy, which loses the row
-                            // too; the material's cached records go, so the lists below are cleared
-                            // and then drawn for the row selected now.
+                            // too. The material's cached records go, so the lists below are cleared.
                             (dgvDepo.DataSource as BindingList<Malzeme>)?.Remove(selected);
                             ListStokTakibi.RemoveAll(s => s.MalzemeId == selected.Id);
                             ControlHelpers.SendNotification(this, "Silindi");
                             dgvDepo.Refresh();
                             MalzemeGirisCikisGoster(selectedMalzeme.Id);
-                            dgvDepo_SelectionChanged(dgvDepo, EventArgs.Empty);
                             Cursor = Cursors.Default;
                         }
                         else if (response.State == 0)

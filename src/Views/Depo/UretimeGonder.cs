@@ -42,7 +42,7 @@ namespace ElneVio.Views.Depo
 
         private void comboBoxMalzeme_SelectedIndexChanged(object sender, EventArgs e)
         {
-            lblBirimi.Text = ((Malzeme)comboBoxMalzeme.SelectedItem).MiktarBirimi;
+            lblBirimi.Text = (comboBoxMalzeme.SelectedItem as Malzeme)?.MiktarBirimi;
         }
 
         private void btnKaydet_Click(object sender, EventArgs e)
