@@ -23,11 +23,12 @@ namespace ElneVio.Views.Satis
             this.Icon = Program.Icon;
         }
 
-        readonly CustomControls.CustomDataGridView DgvMakinalar = new CustomControls.CustomDataGridView();
+        readonly CustomControls.CustomDataGridView DgvMakinalar = new CustomControls.CustomDataGridView { Name = "DgvMakinalar" };
         BindingList<Makina> ListMakina;
         BindingList<Makina> DgvSource = new BindingList<Makina>();
         int GenislikFarki;
         string localMediaFolder;
+        string dovizKurlariHatasi;
         const int panelMediaHeight = 100;
 
 
@@ -71,6 +72,14 @@ namespace ElneVio.Views.Satis
             // The columns named below exist only after binding, since they are generated from
             // Makina properties.
             DgvMakinalar.DataSource = DgvSource;
+            // Mono names generated columns by DisplayName and a rename resets the header; the
+            // names below are the property names, as .NET gives them.
+            foreach (DataGridViewColumn column in DgvMakinalar.Columns)
+            {
+                string baslik = column.HeaderText;
+                column.Name = column.DataPropertyName;
+                column.HeaderText = baslik;
+            }
             DgvMakinalar.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             DgvMakinalar.ColumnHeadersHeight = 30;
             DgvMakinalar.RowHeadersVisible = true;
@@ -178,7 +187,8 @@ namespace ElneVio.Views.Satis
                 });
 
                 lblKurlarEkle(DgvMakinalar, paralar);
-
+                if (dovizKurlariHatasi != null)
+                    MessageBox.Show(dovizKurlariHatasi, "Döviz Kurları Alınamadı!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception ex)
             {
@@ -431,19 +441,28 @@ namespace ElneVio.Views.Satis
             paralar.Add(new Para { Birimi = "Euro", ResmiAdi = "EURO", Simgesi = '€' });
 
             var xml = new XmlDocument();
-            // DtdProcessing.Ignore skips a DTD in the feed instead of throwing, which the default
-            // Prohibit setting would do.
-            using (var reader = XmlReader.Create(url, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
-                xml.Load(reader);
-            foreach (XmlNode item in xml.DocumentElement.SelectNodes("Currency"))
+            try
             {
-                foreach (var para in paralar)
+                // DtdProcessing.Ignore skips a DTD in the feed instead of throwing, which the default
+                // Prohibit setting would do.
+                using (var reader = XmlReader.Create(url, new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore }))
+                    xml.Load(reader);
+                foreach (XmlNode item in xml.DocumentElement.SelectNodes("Currency"))
                 {
-                    if (item["Isim"].InnerText == para.ResmiAdi)
+                    foreach (var para in paralar)
                     {
-                        para.Kuru = Convert.ToDouble(item["ForexBuying"].InnerText.Replace('.', ','));
+                        if (item["Isim"].InnerText == para.ResmiAdi)
+                        {
+                            para.Kuru = Convert.ToDouble(item["ForexBuying"].InnerText.Replace('.', ','));
+                        }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                // An empty or unreachable feed leaves the rates at 0, so the TL prices are still
+                // set; SetPrices reports it after the grid is filled.
+                dovizKurlariHatasi = ex.Message;
             }
 
             // TL is inserted after parsing, at index 0 with rate 1.0, so it is never matched
