@@ -89,7 +89,6 @@ namespace ElneVio.Views.Finans
                 {
                     bool maliyetUpdate = false;
                     Gider gider = (Gider)comboBoxGiderAdi.SelectedItem;
-                    gider.Donemi = donem;
 
                     // maliyetUpdate is true when no non-template entry shares this MakinaMaliyeti,
                     // or when the template's Tarihi is at or after the latest such entry. An equal

@@ -195,7 +195,7 @@ namespace ElneVio.Views.Finans
 
         private void dgvFinans_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvFinans.SelectedRows.Count > 0)
+            if (dgvFinans.SelectedRows.Count > 0 && lblLstViewToplamTutar != null)
             {
                 Gider g = (Gider)dgvFinans.SelectedRows[0].DataBoundItem;
                 // The grid is bound in FinansLoad before this label is created, so selection
