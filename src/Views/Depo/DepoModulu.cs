@@ -25,7 +25,7 @@ namespace ElneVio.Views.Depo
         /// Ids of materials whose stock records are already in ListStokTakibi. An id is added only
         /// after a successful fetch, so a failed fetch is tried again on the next selection.
         /// </summary>
-        private List<int> selectedMalzemeIds = new List<int>();
+        public List<int> selectedMalzemeIds = new List<int>();
 
         public DepoModulu()
         {
@@ -483,7 +483,14 @@ namespace ElneVio.Views.Depo
                             // The bound list entry is removed only after the server reports state
                             // 1.
                             var selected = IListMalzeme.Single(m => m.Id == selectedMalzeme.Id);
+                            // The current row is cleared first, so no other row gets selected while this one is
+                            // removed (a row selected then has no bound item yet).
+                            dgvDepo.CurrentCell = null;
                             IListMalzeme.Remove(selected);
+                            // After a column sort the grid shows a sorted copy, which loses the row
+                            // too. The material's cached records go, so the lists below are cleared.
+                            (dgvDepo.DataSource as BindingList<Malzeme>)?.Remove(selected);
+                            ListStokTakibi.RemoveAll(s => s.MalzemeId == selected.Id);
                             ControlHelpers.SendNotification(this, "Silindi");
                             dgvDepo.Refresh();
                             MalzemeGirisCikisGoster(selectedMalzeme.Id);
