@@ -1,5 +1,6 @@
 using ElneVio.Models;
 using ElneVio.Utilities;
+using ElneVio.Views;
 using ElneVio.Views.Uretim;
 using System;
 using System.Collections.Generic;
@@ -141,7 +142,7 @@ namespace ElneVio.Tests
         }
 
         [Fact]
-        public void MaliyetMalzemeleri_KopyalaYapistir_TekVeCokluSil()
+        public void MaliyetMalzemeleri_KopyalaYapistirDuzenle_TekVeCokluSil()
         {
             using (var ortam = new Ortam("uretim"))
             {
@@ -160,6 +161,15 @@ namespace ElneVio.Tests
                 Assert.Equal(new[] { "Rulman 6204:2", "Sac Levha 2mm:12,5" }, SunucudakiMalzemeler(2, 1).Select(x => x.Adi + ":" + x.Miktari));
                 Ortam.Cagir(m, "sagMenuMalzemePaste_Click", null, EventArgs.Empty);
                 Assert.Contains(ortam.Mesajlar, x => x.Contains("Seçtiğiniz malzemeler zaten eklenmiş!"));
+
+                // The pasted one edited (MalzemeUpdate): 2 x 45 + 10 x 35.
+                Liste(m).Items[1].Selected = true;
+                Ortam.Cagir(m, "sagMenuMalzemeUpdate_Click", null, EventArgs.Empty);
+                var form = Application.OpenForms.OfType<MalzemeUpdate>().Single();
+                A<TextBox>(form, "textBoxMiktari").Text = "10";
+                A<Button>(form, "btnKaydet").PerformClick();
+                Sec(m, paketleme.Nodes["2"]);
+                Assert.Equal("440,00 TL", Tutar(m, 1));
 
                 Sec(m, hedef);
                 Liste(m).Items[1].Selected = true;
