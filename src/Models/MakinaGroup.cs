@@ -15,8 +15,6 @@ namespace ElneVio.Models
             return MemberwiseClone();
         }
 
-        public override string ToString() => Name;
-
         public class Liste
         {
             public List<MakinaGroup> Groups { get; set; }

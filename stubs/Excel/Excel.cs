@@ -38,17 +38,11 @@ namespace Microsoft.Office.Interop.Excel
                     {
                         string path = Path.Combine(Path.GetTempPath(), "Excel_" + DateTime.Now.ToString("yyyyMMdd_HHmmss_fff") + ".csv");
                         File.WriteAllText(path, ((Worksheet)workbook.Sheets[1]).ToCsv(), Encoding.UTF8);
-                        LastFile = path;
                         Console.WriteLine("Excel: " + path);
                     }
                 }
             }
         }
-
-        /// <summary>
-        /// The CSV file written when the Application was last made visible.
-        /// </summary>
-        public static string LastFile { get; private set; }
     }
 
     public class Workbooks

@@ -26,7 +26,6 @@ namespace ElneVio.Tests
     {
         public const string Anahtar = "yerel-anahtar";
         public StubServer.Sunucu Sunucu { get; }
-        public string Adres { get; }
         /// <summary>
         /// Texts of the message boxes that were closed, in order.
         /// </summary>
@@ -38,14 +37,14 @@ namespace ElneVio.Tests
             Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = new CultureInfo("tr-TR");
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("tr-TR");
             int port = BosPort();
-            Adres = "http://127.0.0.1:" + port + "/";
+            string adres = "http://127.0.0.1:" + port + "/";
             string seed = Path.Combine(Path.GetDirectoryName(new Uri(typeof(StubServer.Sunucu).Assembly.CodeBase).LocalPath), "seed.json");
             Sunucu = new StubServer.Sunucu(port, Anahtar, seed);
             Sunucu.Start();
-            Program.JsonUrl = Adres;
+            Program.JsonUrl = adres;
             Program.Keyword = Anahtar;
-            Program.MediaUrl = Adres + "media/";
-            Program.DovizKurlariUrl = Adres + "kurlar/today.xml";
+            Program.MediaUrl = adres + "media/";
+            Program.DovizKurlariUrl = adres + "kurlar/today.xml";
             Program.LocalFolderPath = Path.Combine(Path.GetTempPath(), "elne-test-" + Guid.NewGuid().ToString("N"));
             if (kullaniciAdi != null) MenuSayfasi.kullanici = Giris(kullaniciAdi, kullaniciAdi == "admin" ? "admin" : "1234");
 

@@ -14,7 +14,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
-using ExcelApplication = Microsoft.Office.Interop.Excel.Application;
 
 namespace ElneVio.Tests
 {
@@ -49,7 +48,8 @@ namespace ElneVio.Tests
         static string[] ExceleGonder(Form form, string tablo)
         {
             form.Controls.OfType<Button>().Single(b => b.Name == "btn_" + tablo).PerformClick();
-            return File.ReadAllLines(ExcelApplication.LastFile);
+            // The Excel stand-in writes the sheet to the newest Excel_*.csv in the temp folder.
+            return File.ReadAllLines(new DirectoryInfo(Path.GetTempPath()).GetFiles("Excel_*.csv").OrderBy(f => f.LastWriteTime).Last().FullName);
         }
 
         [Fact]
