@@ -110,6 +110,7 @@ namespace ElneVio.Tests
                 var paketleme = Grup(m, 1);
                 var makina = YeniMakina(m, 1, "Kesim Km-1", "4", "3");
                 Assert.Equal(new[] { PM, SM, "KESİM KM-1" }, Adlar(paketleme));
+                Assert.Equal("1 - Paketleme (3)", paketleme.Text);
 
                 // Sarf Malzemeler from stock: 16 x 45 + 4 x 420 = 2400.
                 Sec(m, paketleme.Nodes[makina.Id.ToString()].Nodes["5"]);
@@ -242,6 +243,13 @@ namespace ElneVio.Tests
             {
                 var m = Modul();
                 var paketleme = Grup(m, 1);
+                // The sort button orders machines that have a saved order: A–Z, then Z–A. It saves nothing.
+                Ortam.Cagir(m, "MoveMakinaInGroup", paketleme.Nodes["2"], 0);
+                A<Button>(m, "btnMakinaSort").PerformClick();
+                Assert.Equal(new[] { PM, SM }, Adlar(paketleme));
+                Assert.Equal(new[] { SM, PM }, Adlar(Agac(Modul()).Nodes["1"]));
+                A<Button>(m, "btnMakinaSort").PerformClick();
+                Assert.Equal(new[] { SM, PM }, Adlar(paketleme));
                 Sec(m, paketleme.Nodes["1"].Nodes["1"]);
 
                 var form = new MakinaGroups(m);
@@ -261,12 +269,8 @@ namespace ElneVio.Tests
                 A<Button>(form, "BtnSave").PerformClick();
 
                 Assert.Equal(new[] { "1:Kesim", "2:Dolum Hattı" }, WebService.RequestGetAll<MakinaGroup.Liste>("MakinaGroupsGetAll", 1).Groups.Select(g => g.Order + ":" + g.Name));
-                // The deleted group's machines stand in "Diğer Makinalar", unordered, so the sort button sorts them.
+                // The deleted group's machines stand in "Diğer Makinalar".
                 Assert.Equal(new[] { "1 - Kesim (0)", "2 - Dolum Hattı (1)", "3 - Diğer Makinalar (2)" }, Agac(m).Nodes.Cast<TreeNode>().Select(n => n.Text));
-                A<Button>(m, "btnMakinaSort").PerformClick();
-                Assert.Equal(new[] { PM, SM }, Adlar(Agac(m).Nodes["0"]));
-                A<Button>(m, "btnMakinaSort").PerformClick();
-                Assert.Equal(new[] { SM, PM }, Adlar(Agac(m).Nodes["0"]));
 
                 // Costs load again in the new group; a cost's materials are not cached twice.
                 var diger = Grup(m, 0);
@@ -306,16 +310,26 @@ namespace ElneVio.Tests
                 A<ComboBox>(form, "cmbBoxGroup").SelectedItem = m.ListMakinaGroup.Single(g => g.Id == 2);
                 A<Button>(form, "btnKaydet").PerformClick();
 
-                var beklenen = new[] { DM, KM, SM, PM };
-                for (int i = 0; i < 2; i++)
-                {
-                    A<Button>(m, "btnMakinaSort").PerformClick();
-                    Assert.Empty(Agac(m).Nodes["1"].Nodes);
-                    Assert.Equal(beklenen, Adlar(Agac(m).Nodes["2"]));
-                }
-                Assert.Equal(new[] { "3:1", "4:2", "2:3", "1:4" }, Sunucudakiler().Where(x => x.GroupId == 2).OrderBy(x => x.Order).Select(x => x.Id + ":" + x.Order));
+                IEnumerable<string> DolumSiralari() => Sunucudakiler().Where(x => x.GroupId == 2).OrderBy(x => x.Order).Select(x => x.Id + ":" + x.Order);
+                Assert.Equal(new[] { "3:1", "4:2", "2:3", "1:4" }, DolumSiralari());
+                Assert.Equal(new[] { DM, KM, SM, PM }, Adlar(Agac(Modul()).Nodes["2"]));
+
+                // After a sort, a move saves the whole order shown: within the group (DM-8 dropped on
+                // SM-50), then, sorted again, out of the group (SM-50 by the Taşı menu) and back in at the end.
+                A<Button>(m, "btnMakinaSort").PerformClick();
+                Ortam.Cagir(m, "MoveMakinaInGroup", dolum.Nodes["3"], 2);
+                Assert.Equal(new[] { KM, PM, DM, SM }, Adlar(dolum));
+                Assert.Equal(new[] { "4:1", "1:2", "3:3", "2:4" }, DolumSiralari());
+                A<Button>(m, "btnMakinaSort").PerformClick();
+                Sec(m, dolum.Nodes["2"]);
+                Ortam.Cagir(m, "ToolStripItemMoveToGroup_Click", new ToolStripMenuItem { Name = "1" }, EventArgs.Empty);
+                Assert.Equal(new[] { DM, PM, KM }, Adlar(dolum));
+                Assert.Equal(new[] { "3:1", "1:2", "4:3" }, DolumSiralari());
+                A<Button>(m, "btnMakinaSort").PerformClick();
+                Ortam.Cagir(m, "MoveMakinaToGroup", Agac(m).Nodes["1"].Nodes["2"], dolum, 3);
+                Assert.Equal(new[] { KM, PM, DM, SM }, Adlar(dolum));
                 // Opened again, the module shows the same order.
-                Assert.Equal(beklenen, Adlar(Agac(Modul()).Nodes["2"]));
+                Assert.Equal(Adlar(dolum), Adlar(Agac(Modul()).Nodes["2"]));
             }
         }
     }

@@ -243,19 +243,13 @@ namespace ElneVio.Views.Uretim
 				}
 			}
 
-			treeViewMakinalar.Nodes.AddRange(ListMakinaGroup.Select(g => new TreeNode($"{g.Order} - {g.Name}") { Name = g.Id.ToString(), ForeColor = Color.OrangeRed }).ToArray());
+			treeViewMakinalar.Nodes.AddRange(ListMakinaGroup.Select(g => new TreeNode($"{g.Order} - {g.Name} (0)") { Name = g.Id.ToString(), ForeColor = Color.OrangeRed }).ToArray());
 
 			foreach (var makina in ListMakina.OrderBy(m => m.Order))
 			{
 				// Every machine's GroupId must match a group here, or Single throws.
 				var group = ListMakinaGroup.Single(g => g.Id == makina.GroupId);
 				TreeViewAddMakina(makina, group.Id.ToString());
-			}
-			foreach (var group in ListMakinaGroup)
-			{
-				// Group node text ends in " (count)". UpdateNodeNumbers relies on that suffix.
-				TreeNode groupNode = treeViewMakinalar.Nodes[group.Id.ToString()];
-				groupNode.Text += $" ({groupNode.Nodes.Count})";
 			}
 		}
 
@@ -302,6 +296,8 @@ namespace ElneVio.Views.Uretim
 			{
 				parentNode.Nodes.Insert(Math.Min(makina.Order - 1, parentNode.Nodes.Count), node);
 			}
+			// Group node text ends in " (count)". UpdateNodeNumbers relies on that suffix.
+			UpdateNodeNumbers(parentNode);
 		}
 
 		private void Set_dgvDepo()
@@ -1497,7 +1493,15 @@ namespace ElneVio.Views.Uretim
 				toolTip.SetToolTip(btnMakinaSort, "Makinaları Z'den A'ya sıralar.");
 				btnMakinaSort.Image = Resources.Z_A;
 			}
-			ShowMakinalar();
+			// ShowMakinalar draws by the saved Order, so each group's nodes take the sorted list's
+			// order here. Nothing is sent: the module opens again in the saved order.
+			treeViewMakinalar.SelectedNode = null;
+			foreach (TreeNode groupNode in treeViewMakinalar.Nodes)
+			{
+				var makinaNodes = ListMakina.Select(m => groupNode.Nodes[m.Id.ToString()]).Where(n => n != null).ToArray();
+				groupNode.Nodes.Clear();
+				groupNode.Nodes.AddRange(makinaNodes);
+			}
 		}
 
 		private void btnMakinaAra_Click(object sender, EventArgs e)
@@ -1688,24 +1692,26 @@ namespace ElneVio.Views.Uretim
 			List<Makina> taşınacakMakinalar = new List<Makina>();
 
 			int targetLength = targetGroupNode.Nodes.Count;
-			for (int i = targetIndex; i < targetLength; i++)
+			for (int i = 0; i < targetLength; i++)
 			{
 				int newOrder = i + 1;
 				// Machines from the drop point onward move down one place, so index i gets Order i
 				// + 2. Example: dropping at index 1 of a three-machine group sends Orders 3 and 4
-				// for indices 1 and 2, and 2 for the moved machine.
-				taşınacakMakinalar.Add(new Makina { Id = Convert.ToInt32(targetGroupNode.Nodes[i].Name), Order = newOrder + 1 });
+				// for indices 1 and 2, and 2 for the moved machine. Those before it are sent at
+				// their place too, as after a sort the order shown may differ from the saved one.
+				taşınacakMakinalar.Add(new Makina { Id = Convert.ToInt32(targetGroupNode.Nodes[i].Name), Order = i < targetIndex ? newOrder : newOrder + 1 });
 			}
 			makina.Order = targetIndex + 1;
 			taşınacakMakinalar.Add(makina);
 
 			int fromNodesLength = oldParentNode.Nodes.Count;
-			for (int i = oldIndex + 1; i < fromNodesLength; i++)
+			for (int i = 0; i < fromNodesLength; i++)
 			{
+				if (i == oldIndex) continue;
 				int newOrder = i - 1;
 				// Machines after the old position move up one place, so index i gets Order i.
-				// Example: moving the first of A,B,C sends B=1, C=2.
-				taşınacakMakinalar.Add(new Makina { Id = Convert.ToInt32(oldParentNode.Nodes[i].Name), Order = newOrder + 1 });
+				// Example: moving the first of A,B,C sends B=1, C=2. Those before it keep place i + 1.
+				taşınacakMakinalar.Add(new Makina { Id = Convert.ToInt32(oldParentNode.Nodes[i].Name), Order = i < oldIndex ? i + 1 : newOrder + 1 });
 			}
 
 			if (UpdateMakinaGroup(makinaNode.Name, targetGroupNode.Name, taşınacakMakinalar))
@@ -1768,14 +1774,11 @@ namespace ElneVio.Views.Uretim
 			List<Makina> taşınacakMakinalar = new List<Makina>();
 			for (int i = 0; i < list.Count; i++)
 			{
-				// Only positions between the old and new index change, so only those are sent. In
-				// the example above B=1, C=2, A=3 are sent and D is left alone.
-				if (i >= Math.Min(oldIndex, targetIndex) && i <= Math.Max(oldIndex, targetIndex))
-				{
-					taşınan = list[i];
-					taşınan.Order = i + 1;
-					taşınacakMakinalar.Add(list[i]);
-				}
+				// Every position is sent, as after a sort the order shown may differ from the saved
+				// one. In the example above A=3 is sent with B=1, C=2 and D=4.
+				taşınan = list[i];
+				taşınan.Order = i + 1;
+				taşınacakMakinalar.Add(list[i]);
 			}
 
 			if (UpdateMakinaOrders(taşınacakMakinalar))
