@@ -76,7 +76,7 @@ namespace StubServer
         Dictionary<string, Func<Istek, object>> IstekleriKaydet() => new Dictionary<string, Func<Istek, object>>
         {
             ["KullaniciGiris"] = KullaniciGiris,
-            ["SirketlerGetAll"] = i => new { Sirketler = sirketler.Select(s => new { s.Id, s.Adi }) },
+            ["SirketlerGetAll"] = i => new { Sirketler = sirketler },
             ["SirketInsert"] = SirketInsert,
             ["KullanicilarGetAll"] = i => new { Kullanicilar = kullanicilar.Where(k => k.SirketId == i.Sayi("sirketId")) },
             ["KullaniciInsert"] = KullaniciInsert,
@@ -167,18 +167,17 @@ namespace StubServer
 
         object MediaInsert(Istek i)
         {
-            string ad = i.Metin("mediaName");
-            if (!GecerliMedyaAdi(ad)) return Hata("Geçersiz dosya adı");
+            string ad = i.Metin("mediaName"), yol = MedyaYolu(ad);
+            if (yol == null) return Hata("Geçersiz dosya adı");
             if (!i.Dosyalar.TryGetValue("media", out var veri)) return Hata("Dosya yok");
-            File.WriteAllBytes(Path.Combine(MediaFolder, ad), veri);
+            File.WriteAllBytes(yol, veri);
             return Tamam(0, ad);
         }
 
         object MediaDelete(Istek i)
         {
-            string ad = i.Metin("mediaName");
-            string yol = Path.Combine(MediaFolder, ad);
-            if (!GecerliMedyaAdi(ad) || !File.Exists(yol)) return Hata("Dosya yok");
+            string ad = i.Metin("mediaName"), yol = MedyaYolu(ad);
+            if (yol == null || !File.Exists(yol)) return Hata("Dosya yok");
             File.Delete(yol);
             return Tamam(0, ad);
         }
@@ -186,11 +185,11 @@ namespace StubServer
         string KurlarXml()
         {
             var sb = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?>");
-            sb.Append("<Tarih_Date Tarih=\"" + DateTime.Today.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture) + "\">");
+            sb.Append("<Tarih_Date>");
             lock (kilit)
             {
                 foreach (var k in kurlar)
-                    sb.Append("<Currency Kod=\"" + SecurityElement.Escape(k.Kod) + "\"><Isim>" + SecurityElement.Escape(k.Isim) + "</Isim><ForexBuying>"
+                    sb.Append("<Currency><Isim>" + SecurityElement.Escape(k.Isim) + "</Isim><ForexBuying>"
                         + k.Kuru.ToString("0.0000", CultureInfo.InvariantCulture) + "</ForexBuying></Currency>");
             }
             return sb.Append("</Tarih_Date>").ToString();
@@ -232,6 +231,8 @@ namespace StubServer
             return Tamam(m.Id);
         }
 
+        StokKaydi MalzemeKaydi(Istek i, Malzeme m) => Bulundu(stokKayitlari.FirstOrDefault(x => x.Id == i.Sayi("id") && x.MalzemeId == m.Id));
+
         object StokTakibiGet(Istek i)
         {
             int malzemeId = i.Sayi("malzemeId");
@@ -265,7 +266,7 @@ namespace StubServer
         object StokTakibiUpdate(Istek i)
         {
             var m = SirketMalzemesi(i, i.Sayi("malzemeId"));
-            var k = Bulundu(stokKayitlari.FirstOrDefault(x => x.Id == i.Sayi("id") && x.MalzemeId == m.Id));
+            var k = MalzemeKaydi(i, m);
             k.Firma = i.Metin("firma");
             k.FaturaTarihi = i.Metin("faturaTarihi");
             k.FaturaNo = i.Metin("faturaNo");
@@ -280,13 +281,15 @@ namespace StubServer
         object StokTakibiDelete(Istek i)
         {
             var m = SirketMalzemesi(i, i.Sayi("malzemeId"));
-            var k = Bulundu(stokKayitlari.FirstOrDefault(x => x.Id == i.Sayi("id") && x.MalzemeId == m.Id));
+            var k = MalzemeKaydi(i, m);
             stokKayitlari.Remove(k);
             m.Miktari = i.Ondalik("depoMiktari");
             return Tamam(k.Id);
         }
 
         // ---- Expenses ----
+
+        Gider SirketGideri(Istek i) => Bulundu(giderler.FirstOrDefault(x => x.Id == i.Sayi("id") && x.SirketId == i.Sayi("sirketId")));
 
         object FinansInsert(Istek i)
         {
@@ -305,7 +308,7 @@ namespace StubServer
 
         object FinansUpdate(Istek i)
         {
-            var g = Bulundu(giderler.FirstOrDefault(x => x.Id == i.Sayi("id") && x.SirketId == i.Sayi("sirketId")));
+            var g = SirketGideri(i);
             g.Adi = i.Metin("adi");
             g.Tutari = i.Ondalik("tutari");
             g.Donemi = i.Metin("donemi");
@@ -316,7 +319,7 @@ namespace StubServer
 
         object FinansDelete(Istek i)
         {
-            var g = Bulundu(giderler.FirstOrDefault(x => x.Id == i.Sayi("id") && x.SirketId == i.Sayi("sirketId")));
+            var g = SirketGideri(i);
             giderler.Remove(g);
             return Tamam(g.Id);
         }
@@ -332,7 +335,7 @@ namespace StubServer
             m.Id, m.Adi, m.Adedi, m.Aciklamasi, m.IslemeZamani, m.GroupId, m.Order,
             MaliyetlerString = JsonConvert.SerializeObject(Maliyet.Hepsi.Select(x => new
             {
-                x.Id, x.Adi, Turu = new { Key = x.Tur, Value = Maliyet.TurAdlari[x.Tur] }, Miktari = 1.0, Tutari = MaliyetTutari(m, x)
+                x.Id, x.Adi, Turu = new { Key = x.Tur }, Tutari = MaliyetTutari(m, x)
             })),
             OzelliklerString = JsonConvert.SerializeObject(m.Ozellikler ?? new List<Ozellik>()),
             MediasString = JsonConvert.SerializeObject(m.Medias ?? new List<string>()),

@@ -62,8 +62,6 @@ namespace StubServer
 
     public class Gider
     {
-        public static readonly string[] Aylar = { "Ocak", "Şubat", "Mart", "Nisan", "Mayıs", "Haziran", "Temmuz", "Ağustos", "Eylül", "Ekim", "Kasım", "Aralık" };
-
         public int Id { get; set; }
         public int SirketId { get; set; }
         public string Adi { get; set; }
@@ -145,7 +143,6 @@ namespace StubServer
 
     public class Kur
     {
-        public string Kod { get; set; }
         public string Isim { get; set; }
         public double Kuru { get; set; }
     }
@@ -153,8 +150,6 @@ namespace StubServer
     // One of the eleven cost lines of a machine (the client's Makina() constructor).
     public class Maliyet
     {
-        public static readonly string[] TurAdlari = { "Malzeme", "Genel Üretim Giderleri", "İşçilik", "Genel Yönetim Giderleri" };
-
         public static readonly Maliyet[] Hepsi =
         {
             new Maliyet(1, "Mekanik Malzeme Maliyeti", 0),

@@ -105,7 +105,7 @@ namespace StubServer
 
         void MedyaGonder(HttpListenerContext ctx, string ad)
         {
-            string yol = GecerliMedyaAdi(ad) ? Path.Combine(MediaFolder, ad) : null;
+            string yol = MedyaYolu(ad);
             if (yol == null || !File.Exists(yol))
             {
                 Yaz(ctx, 404, "text/plain; charset=utf-8", Encoding.UTF8.GetBytes("Bulunamadı"));
@@ -116,6 +116,9 @@ namespace StubServer
 
         static bool GecerliMedyaAdi(string ad) =>
             !string.IsNullOrEmpty(ad) && !ad.Contains("..") && ad.IndexOfAny(new[] { '/', '\\', ':' }) < 0;
+
+        // Null for a name that could leave the media folder.
+        string MedyaYolu(string ad) => GecerliMedyaAdi(ad) ? Path.Combine(MediaFolder, ad) : null;
 
         object Isle(Istek istek)
         {
