@@ -352,6 +352,18 @@ namespace ElneVio.Views.Depo
             }
         }
 
+        /// <summary>
+        /// Adds a record the server has just saved. Only a material whose records are cached gets
+        /// it; any other one fetches it with the rest when it is selected.
+        /// </summary>
+        public void StokKaydiEkle(Malzeme malzeme, StokKaydi stokKaydi, StokKaydiTuru turu)
+        {
+            if (selectedMalzemeIds.Contains(malzeme.Id)) ListStokTakibi.Add(stokKaydi);
+            if (dgvDepo.SelectedRows.Count > 0 && dgvDepo.SelectedRows[0].DataBoundItem == malzeme)
+                ListViewAddStokKaydi(stokKaydi, turu);
+            dgvDepo.Refresh();
+        }
+
         private void dgvDepo_SelectionChanged(object sender, EventArgs e)
         {
             if (dgvDepo.SelectedRows.Count > 0)
@@ -489,7 +501,7 @@ namespace ElneVio.Views.Depo
                             IListMalzeme.Remove(selected);
                             // After a column sort the grid shows a sorted copy, which loses the row
                             // too. The material's cached records go, so the lists below are cleared.
-                            (dgvDepo.DataSource as BindingList<Malzeme>)?.Remove(selected);
+                            if (dgvDepo.DataSource != IListMalzeme) (dgvDepo.DataSource as BindingList<Malzeme>)?.Remove(selected);
                             ListStokTakibi.RemoveAll(s => s.MalzemeId == selected.Id);
                             ControlHelpers.SendNotification(this, "Silindi");
                             dgvDepo.Refresh();

@@ -82,127 +82,116 @@ namespace ElneVio.Views.Depo
 
         private bool DepoInsert()
         {
-            using (WebClient client = new WebClient())
+            try
             {
-                try
+                var reqparm = new NameValueCollection
                 {
-                    var reqparm = new NameValueCollection
-                    {
-                        { "request", "DepoInsert" },
-                        { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
-                        { "adi", textBoxMalzemeAdi.Text.Trim() },
-                        { "miktarBirimi", textBoxBirimi.Text.Trim() },
-                        { "keyword", Program.Keyword }
-                    };
-                    var response = WebService.GetResponse(reqparm, this);
-                    if (response.State == 1)
-                    {
-                        malzeme.Id = response.Id;
-                        malzeme.Adi = reqparm["adi"];
-                        malzeme.MiktarBirimi = reqparm["miktarBirimi"];
-                        senderPage.IListMalzeme.Add(malzeme);
-                        // After a column sort the grid shows its own sorted copy of the list.
-                        var gridListesi = senderPage.dgvDepo.DataSource as BindingList<Malzeme>;
-                        if (gridListesi != null && gridListesi != senderPage.IListMalzeme) gridListesi.Add(malzeme);
-                        senderPage.textBoxAra.AutoCompleteCustomSource.Add(malzeme.Adi);
-                        // A new material has no records on the server yet, so its records need no
-                        // fetch: the entry below is added to the cache.
-                        senderPage.selectedMalzemeIds.Add(malzeme.Id);
-                        textBoxMalzemeAdi.ReadOnly = true;
-                        textBoxBirimi.ReadOnly = true;
-                        return true;
-                    }
-                    else if (response.State == 2)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show($"{reqparm["adi"]} daha önceden kaydedildiği için lütfen farklı bir malzeme ismi yazınız.", "Malzeme Adı", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else if (response.State == 0)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show("Malzeme Eklenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
-                    }
+                    { "request", "DepoInsert" },
+                    { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
+                    { "adi", textBoxMalzemeAdi.Text.Trim() },
+                    { "miktarBirimi", textBoxBirimi.Text.Trim() },
+                    { "keyword", Program.Keyword }
+                };
+                var response = WebService.GetResponse(reqparm, this);
+                if (response.State == 1)
+                {
+                    malzeme.Id = response.Id;
+                    malzeme.Adi = reqparm["adi"];
+                    malzeme.MiktarBirimi = reqparm["miktarBirimi"];
+                    senderPage.IListMalzeme.Add(malzeme);
+                    // After a column sort the grid shows its own sorted copy of the list.
+                    var gridListesi = senderPage.dgvDepo.DataSource as BindingList<Malzeme>;
+                    if (gridListesi != null && gridListesi != senderPage.IListMalzeme) gridListesi.Add(malzeme);
+                    senderPage.textBoxAra.AutoCompleteCustomSource.Add(malzeme.Adi);
+                    // A new material has no records on the server yet, so its records need no
+                    // fetch: the entry below is added to the cache.
+                    senderPage.selectedMalzemeIds.Add(malzeme.Id);
+                    textBoxMalzemeAdi.ReadOnly = true;
+                    textBoxBirimi.ReadOnly = true;
+                    return true;
                 }
-                catch (WebException)
+                else if (response.State == 2)
                 {
                     this.Cursor = Cursors.Default;
-                    MessageBox.Show("İnternete Bağlanılamadı!");
+                    MessageBox.Show($"{reqparm["adi"]} daha önceden kaydedildiği için lütfen farklı bir malzeme ismi yazınız.", "Malzeme Adı", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                else if (response.State == 0)
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show("Malzeme Eklenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
+                }
+            }
+            catch (WebException)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("İnternete Bağlanılamadı!");
             }
             return false;
         }
 
         private void StokTakibiInsert(string miktari, string birimFiyati)
         {
-            using (WebClient client = new WebClient())
+            try
             {
-                try
+                var reqparm = new NameValueCollection
                 {
-                    var reqparm = new NameValueCollection
+                    { "request", "StokTakibiInsert" },
+                    { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
+                    { "malzemeId", malzeme.Id.ToString() },
+                    { "kayitTuru", "Giriş" },
+                    { "firma", textBoxFirma.Text },
+                    { "faturaTarihi", dateTimePickerFaturaTarihi.Value.ToShortDateString() },
+                    { "faturaNo", textBoxFaturaNo.Text },
+                    { "miktari", miktari },
+                    { "birimFiyati", birimFiyati },
+                    { "keyword", Program.Keyword }
+                };
+                var response = WebService.GetResponse(reqparm, this);
+                if (response.State == 1)
+                {
+                    var stokKaydi = new StokKaydi
                     {
-                        { "request", "StokTakibiInsert" },
-                        { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
-                        { "malzemeId", malzeme.Id.ToString() },
-                        { "kayitTuru", "Giriş" },
-                        { "firma", textBoxFirma.Text },
-                        { "faturaTarihi", dateTimePickerFaturaTarihi.Value.ToShortDateString() },
-                        { "faturaNo", textBoxFaturaNo.Text },
-                        { "miktari", miktari },
-                        { "birimFiyati", birimFiyati },
-                        { "keyword", Program.Keyword }
+                        Id = response.Id,
+                        MalzemeId = malzeme.Id,
+                        KayitTuru = "Giriş",
+                        Firma = reqparm["firma"],
+                        FaturaTarihi = reqparm["faturaTarihi"],
+                        FaturaNo = reqparm["faturaNo"],
+                        Miktari = Convert.ToDouble(miktari),
+                        MiktarBirimi = malzeme.MiktarBirimi,
+                        BirimFiyati = Convert.ToDouble(birimFiyati)
                     };
-                    var response = WebService.GetResponse(reqparm, this);
-                    if (response.State == 1)
-                    {
-                        var stokKaydi = new StokKaydi
-                        {
-                            Id = response.Id,
-                            MalzemeId = malzeme.Id,
-                            KayitTuru = "Giriş",
-                            Firma = reqparm["firma"],
-                            FaturaTarihi = reqparm["faturaTarihi"],
-                            FaturaNo = reqparm["faturaNo"],
-                            Miktari = Convert.ToDouble(miktari),
-                            MiktarBirimi = malzeme.MiktarBirimi,
-                            BirimFiyati = Convert.ToDouble(birimFiyati)
-                        };
-                        stokKaydi.ToplamTutari = stokKaydi.Miktari * stokKaydi.BirimFiyati;
+                    stokKaydi.ToplamTutari = stokKaydi.Miktari * stokKaydi.BirimFiyati;
 
-                        // An entry raises the stock and sets the material's unit price.
-                        malzeme.Miktari += stokKaydi.Miktari;
-                        malzeme.BirimFiyati = stokKaydi.BirimFiyati;
-                        // Only a material whose records are cached gets the record; any other one
-                        // fetches it with the rest when it is selected.
-                        if (senderPage.selectedMalzemeIds.Contains(malzeme.Id)) senderPage.ListStokTakibi.Add(stokKaydi);
-                        if (senderPage.dgvDepo.SelectedRows.Count > 0 && senderPage.dgvDepo.SelectedRows[0].DataBoundItem == malzeme)
-                            senderPage.ListViewAddStokKaydi(stokKaydi, StokKaydiTuru.Giris);
-                        senderPage.dgvDepo.Refresh();
+                    // An entry raises the stock and sets the material's unit price.
+                    malzeme.Miktari += stokKaydi.Miktari;
+                    malzeme.BirimFiyati = stokKaydi.BirimFiyati;
+                    senderPage.StokKaydiEkle(malzeme, stokKaydi, StokKaydiTuru.Giris);
 
-                        ControlHelpers.SendNotification(this, "Eklendi");
-                        new TimerFormKapatma(this);
-                        this.Cursor = Cursors.Default;
-                    }
-                    else if (response.State == 0)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show("Malzeme Girişi Yapılamadı!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
-                    }
+                    ControlHelpers.SendNotification(this, "Eklendi");
+                    new TimerFormKapatma(this);
+                    this.Cursor = Cursors.Default;
                 }
-                catch (WebException)
+                else if (response.State == 0)
                 {
                     this.Cursor = Cursors.Default;
-                    MessageBox.Show("İnternete Bağlanılamadı!");
+                    MessageBox.Show("Malzeme Girişi Yapılamadı!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
+                }
+            }
+            catch (WebException)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("İnternete Bağlanılamadı!");
             }
         }
     }

@@ -94,108 +94,102 @@ namespace ElneVio.Views
 
         private void DepoUpdate(string birimFiyati)
         {
-            using (WebClient client = new WebClient())
+            try
             {
-                try
+                var reqparm = new NameValueCollection
                 {
-                    var reqparm = new NameValueCollection
+                    { "request", "DepoUpdate" },
+                    { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
+                    { "id", malzeme.Id.ToString() },
+                    { "adi", textBoxMalzemeAdi.Text.Trim() },
+                    { "miktarBirimi", textBoxBirimi.Text.Trim() },
+                    { "birimFiyati", birimFiyati },
+                    { "keyword", Program.Keyword }
+                };
+                var response = WebService.GetResponse(reqparm, this);
+                if (response.State == 1)
+                {
+                    depoModulu.textBoxAra.AutoCompleteCustomSource.Remove(malzeme.Adi);
+                    malzeme.Adi = reqparm["adi"];
+                    malzeme.MiktarBirimi = reqparm["miktarBirimi"];
+                    malzeme.BirimFiyati = Convert.ToDouble(birimFiyati);
+                    depoModulu.textBoxAra.AutoCompleteCustomSource.Add(malzeme.Adi);
+                    // The records show the quantity with the material's unit.
+                    foreach (var stokKaydi in depoModulu.ListStokTakibi.Where(s => s.MalzemeId == malzeme.Id))
                     {
-                        { "request", "DepoUpdate" },
-                        { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
-                        { "id", malzeme.Id.ToString() },
-                        { "adi", textBoxMalzemeAdi.Text.Trim() },
-                        { "miktarBirimi", textBoxBirimi.Text.Trim() },
-                        { "birimFiyati", birimFiyati },
-                        { "keyword", Program.Keyword }
-                    };
-                    var response = WebService.GetResponse(reqparm, this);
-                    if (response.State == 1)
-                    {
-                        depoModulu.textBoxAra.AutoCompleteCustomSource.Remove(malzeme.Adi);
-                        malzeme.Adi = reqparm["adi"];
-                        malzeme.MiktarBirimi = reqparm["miktarBirimi"];
-                        malzeme.BirimFiyati = Convert.ToDouble(birimFiyati);
-                        depoModulu.textBoxAra.AutoCompleteCustomSource.Add(malzeme.Adi);
-                        // The records show the quantity with the material's unit.
-                        foreach (var stokKaydi in depoModulu.ListStokTakibi.Where(s => s.MalzemeId == malzeme.Id))
-                        {
-                            stokKaydi.MiktarBirimi = malzeme.MiktarBirimi;
-                        }
+                        stokKaydi.MiktarBirimi = malzeme.MiktarBirimi;
+                    }
 
-                        ControlHelpers.SendNotification(this, "Kaydedildi");
-                        new TimerFormKapatma(this);
-                        depoModulu.dgvDepo.Refresh();
-                        if (depoModulu.dgvDepo.SelectedRows.Count > 0 && depoModulu.dgvDepo.SelectedRows[0].DataBoundItem == malzeme)
-                            depoModulu.MalzemeGirisCikisGoster(malzeme.Id);
-                        this.Cursor = Cursors.Default;
-                    }
-                    else if (response.State == 2)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show($"{reqparm["adi"]} daha önceden kaydedildiği için lütfen farklı bir malzeme ismi yazınız.", "Malzeme Adı", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else if (response.State == 0)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show("Malzeme Düzenlenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
-                    }
+                    ControlHelpers.SendNotification(this, "Kaydedildi");
+                    new TimerFormKapatma(this);
+                    depoModulu.dgvDepo.Refresh();
+                    if (depoModulu.dgvDepo.SelectedRows.Count > 0 && depoModulu.dgvDepo.SelectedRows[0].DataBoundItem == malzeme)
+                        depoModulu.MalzemeGirisCikisGoster(malzeme.Id);
+                    this.Cursor = Cursors.Default;
                 }
-                catch (WebException)
+                else if (response.State == 2)
                 {
                     this.Cursor = Cursors.Default;
-                    MessageBox.Show("İnternete Bağlanılamadı!");
+                    MessageBox.Show($"{reqparm["adi"]} daha önceden kaydedildiği için lütfen farklı bir malzeme ismi yazınız.", "Malzeme Adı", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                else if (response.State == 0)
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show("Malzeme Düzenlenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
+                }
+            }
+            catch (WebException)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("İnternete Bağlanılamadı!");
             }
         }
 
         private void MakinaMalzemeUpdate(string miktari)
         {
-            using (WebClient client = new WebClient())
+            try
             {
-                try
+                var reqparm = new NameValueCollection
                 {
-                    var reqparm = new NameValueCollection
-                    {
-                        { "request", "MakinaMalzemeUpdate" },
-                        { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
-                        { "id", malzeme.Id.ToString() },
-                        { "miktari", miktari },
-                        { "keyword", Program.Keyword }
-                    };
-                    var response = WebService.GetResponse(reqparm, this);
-                    if (response.State == 1)
-                    {
-                        var makinaMalzemesi = (Makina.Malzeme)malzeme;
-                        makinaMalzemesi.Miktari = Convert.ToDouble(miktari);
-                        uretimModulu.ListViewUpdateMalzeme(makinaMalzemesi);
-                        // The machine's cost line is the sum of its cached materials.
-                        uretimModulu.MalzemeMaliyetiTutariUpdate(uretimModulu.ListMakina.Single(m => m.Id == makinaMalzemesi.MakinaId), makinaMalzemesi.MaliyetId);
+                    { "request", "MakinaMalzemeUpdate" },
+                    { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
+                    { "id", malzeme.Id.ToString() },
+                    { "miktari", miktari },
+                    { "keyword", Program.Keyword }
+                };
+                var response = WebService.GetResponse(reqparm, this);
+                if (response.State == 1)
+                {
+                    var makinaMalzemesi = (Makina.Malzeme)malzeme;
+                    makinaMalzemesi.Miktari = Convert.ToDouble(miktari);
+                    uretimModulu.ListViewUpdateMalzeme(makinaMalzemesi);
+                    // The machine's cost line is the sum of its cached materials.
+                    uretimModulu.MalzemeMaliyetiTutariUpdate(uretimModulu.ListMakina.Single(m => m.Id == makinaMalzemesi.MakinaId), makinaMalzemesi.MaliyetId);
 
-                        ControlHelpers.SendNotification(this, "Kaydedildi");
-                        new TimerFormKapatma(this);
-                        this.Cursor = Cursors.Default;
-                    }
-                    else if (response.State == 0)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show("Malzeme Düzenlenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
-                    }
+                    ControlHelpers.SendNotification(this, "Kaydedildi");
+                    new TimerFormKapatma(this);
+                    this.Cursor = Cursors.Default;
                 }
-                catch (WebException)
+                else if (response.State == 0)
                 {
                     this.Cursor = Cursors.Default;
-                    MessageBox.Show("İnternete Bağlanılamadı!");
+                    MessageBox.Show("Malzeme Düzenlenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
+                }
+            }
+            catch (WebException)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("İnternete Bağlanılamadı!");
             }
         }
     }

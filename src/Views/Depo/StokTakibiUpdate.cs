@@ -79,61 +79,58 @@ namespace ElneVio.Views.Depo
             if (stokKaydi.KayitTuru == "Giriş") guncelMiktar = depoMiktari - stokKaydi.Miktari + miktari;
             if (stokKaydi.KayitTuru == "Çıkış") guncelMiktar = depoMiktari + stokKaydi.Miktari - miktari;
 
-            using (WebClient client = new WebClient())
+            try
             {
-                try
+                var reqparm = new NameValueCollection
                 {
-                    var reqparm = new NameValueCollection
-                    {
-                        { "request", "StokTakibiUpdate" },
-                        { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
-                        { "id", stokKaydi.Id.ToString() },
-                        { "malzemeId", stokKaydi.MalzemeId.ToString() },
-                        { "firma", textBoxFirma.Text },
-                        { "faturaTarihi", dateTimePickerTarih.Value.ToShortDateString() },
-                        { "faturaNo", textBoxFaturaNo.Text },
-                        { "miktari", textBoxMiktari.Text },
-                        { "birimFiyati", birimFiyati },
-                        { "depoMiktari", guncelMiktar.ToString() },
-                        { "keyword", Program.Keyword }
-                    };
-                    var response = WebService.GetResponse(reqparm, this);
-                    if (response.State == 1)
-                    {
-                        stokKaydi.Firma = reqparm["firma"];
-                        stokKaydi.FaturaTarihi = reqparm["faturaTarihi"];
-                        stokKaydi.FaturaNo = reqparm["faturaNo"];
-                        stokKaydi.Miktari = miktari;
-                        stokKaydi.BirimFiyati = Convert.ToDouble(birimFiyati);
-                        stokKaydi.ToplamTutari = stokKaydi.Miktari * stokKaydi.BirimFiyati;
+                    { "request", "StokTakibiUpdate" },
+                    { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
+                    { "id", stokKaydi.Id.ToString() },
+                    { "malzemeId", stokKaydi.MalzemeId.ToString() },
+                    { "firma", textBoxFirma.Text },
+                    { "faturaTarihi", dateTimePickerTarih.Value.ToShortDateString() },
+                    { "faturaNo", textBoxFaturaNo.Text },
+                    { "miktari", textBoxMiktari.Text },
+                    { "birimFiyati", birimFiyati },
+                    { "depoMiktari", guncelMiktar.ToString() },
+                    { "keyword", Program.Keyword }
+                };
+                var response = WebService.GetResponse(reqparm, this);
+                if (response.State == 1)
+                {
+                    stokKaydi.Firma = reqparm["firma"];
+                    stokKaydi.FaturaTarihi = reqparm["faturaTarihi"];
+                    stokKaydi.FaturaNo = reqparm["faturaNo"];
+                    stokKaydi.Miktari = miktari;
+                    stokKaydi.BirimFiyati = Convert.ToDouble(birimFiyati);
+                    stokKaydi.ToplamTutari = stokKaydi.Miktari * stokKaydi.BirimFiyati;
 
-                        malzeme.Miktari = guncelMiktar;
-                        // The material's unit price is that of its latest entry.
-                        if (stokKaydi.KayitTuru == "Giriş" && stokKaydi.Id == senderPage.ListStokTakibi.Where(s => s.MalzemeId == malzeme.Id && s.KayitTuru == "Giriş").Max(s => s.Id))
-                            malzeme.BirimFiyati = stokKaydi.BirimFiyati;
+                    malzeme.Miktari = guncelMiktar;
+                    // The material's unit price is that of its latest entry.
+                    if (stokKaydi.KayitTuru == "Giriş" && stokKaydi.Id == senderPage.ListStokTakibi.Where(s => s.MalzemeId == malzeme.Id && s.KayitTuru == "Giriş").Max(s => s.Id))
+                        malzeme.BirimFiyati = stokKaydi.BirimFiyati;
 
-                        ControlHelpers.SendNotification(this, "Kaydedildi");
-                        new TimerFormKapatma(this);
-                        senderPage.dgvDepo.Refresh();
-                        senderPage.MalzemeGirisCikisGoster(stokKaydi.MalzemeId);
-                        this.Cursor = Cursors.Default;
-                    }
-                    else if (response.State == 0)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show("Kayıt Düzenlenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
-                    }
+                    ControlHelpers.SendNotification(this, "Kaydedildi");
+                    new TimerFormKapatma(this);
+                    senderPage.dgvDepo.Refresh();
+                    senderPage.MalzemeGirisCikisGoster(stokKaydi.MalzemeId);
+                    this.Cursor = Cursors.Default;
                 }
-                catch (WebException)
+                else if (response.State == 0)
                 {
                     this.Cursor = Cursors.Default;
-                    MessageBox.Show("İnternete Bağlanılamadı!");
+                    MessageBox.Show("Kayıt Düzenlenemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
+                }
+            }
+            catch (WebException)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("İnternete Bağlanılamadı!");
             }
             this.Cursor = Cursors.Default;
         }

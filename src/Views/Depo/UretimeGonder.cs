@@ -62,69 +62,61 @@ namespace ElneVio.Views.Depo
 
             this.Cursor = Cursors.AppStarting;
             var secilenMalzeme = (Malzeme)comboBoxMalzeme.SelectedItem;
-            using (WebClient client = new WebClient())
+            try
             {
-                try
+                // An exit carries the material's current unit price.
+                var reqparm = new NameValueCollection
                 {
-                    // An exit carries the material's current unit price.
-                    var reqparm = new NameValueCollection
+                    { "request", "StokTakibiInsert" },
+                    { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
+                    { "malzemeId", secilenMalzeme.Id.ToString() },
+                    { "kayitTuru", "Çıkış" },
+                    { "firma", textBoxFirma.Text },
+                    { "faturaTarihi", dateTimePickerTarih.Value.ToShortDateString() },
+                    { "faturaNo", "" },
+                    { "miktari", textBoxMiktari.Text },
+                    { "birimFiyati", secilenMalzeme.BirimFiyati.ToString() },
+                    { "keyword", Program.Keyword }
+                };
+                var response = WebService.GetResponse(reqparm, this);
+                if (response.State == 1)
+                {
+                    var stokKaydi = new StokKaydi
                     {
-                        { "request", "StokTakibiInsert" },
-                        { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() },
-                        { "malzemeId", secilenMalzeme.Id.ToString() },
-                        { "kayitTuru", "Çıkış" },
-                        { "firma", textBoxFirma.Text },
-                        { "faturaTarihi", dateTimePickerTarih.Value.ToShortDateString() },
-                        { "faturaNo", "" },
-                        { "miktari", textBoxMiktari.Text },
-                        { "birimFiyati", secilenMalzeme.BirimFiyati.ToString() },
-                        { "keyword", Program.Keyword }
+                        Id = response.Id,
+                        MalzemeId = secilenMalzeme.Id,
+                        KayitTuru = "Çıkış",
+                        Firma = reqparm["firma"],
+                        FaturaTarihi = reqparm["faturaTarihi"],
+                        FaturaNo = "",
+                        Miktari = Convert.ToDouble(reqparm["miktari"]),
+                        MiktarBirimi = secilenMalzeme.MiktarBirimi,
+                        BirimFiyati = secilenMalzeme.BirimFiyati
                     };
-                    var response = WebService.GetResponse(reqparm, this);
-                    if (response.State == 1)
-                    {
-                        var stokKaydi = new StokKaydi
-                        {
-                            Id = response.Id,
-                            MalzemeId = secilenMalzeme.Id,
-                            KayitTuru = "Çıkış",
-                            Firma = reqparm["firma"],
-                            FaturaTarihi = reqparm["faturaTarihi"],
-                            FaturaNo = "",
-                            Miktari = Convert.ToDouble(reqparm["miktari"]),
-                            MiktarBirimi = secilenMalzeme.MiktarBirimi,
-                            BirimFiyati = secilenMalzeme.BirimFiyati
-                        };
-                        stokKaydi.ToplamTutari = stokKaydi.Miktari * stokKaydi.BirimFiyati;
+                    stokKaydi.ToplamTutari = stokKaydi.Miktari * stokKaydi.BirimFiyati;
 
-                        secilenMalzeme.Miktari -= stokKaydi.Miktari;
-                        // Only a material whose records are cached gets the record; any other one
-                        // fetches it with the rest when it is selected.
-                        if (senderPage.selectedMalzemeIds.Contains(secilenMalzeme.Id)) senderPage.ListStokTakibi.Add(stokKaydi);
-                        if (senderPage.dgvDepo.SelectedRows.Count > 0 && senderPage.dgvDepo.SelectedRows[0].DataBoundItem == secilenMalzeme)
-                            senderPage.ListViewAddStokKaydi(stokKaydi, StokKaydiTuru.Cikis);
-                        senderPage.dgvDepo.Refresh();
+                    secilenMalzeme.Miktari -= stokKaydi.Miktari;
+                    senderPage.StokKaydiEkle(secilenMalzeme, stokKaydi, StokKaydiTuru.Cikis);
 
-                        ControlHelpers.SendNotification(this, "Gönderildi");
-                        new TimerFormKapatma(this);
-                        this.Cursor = Cursors.Default;
-                    }
-                    else if (response.State == 0)
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show("Malzeme Üretime Gönderilemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                    else
-                    {
-                        this.Cursor = Cursors.Default;
-                        MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
-                    }
+                    ControlHelpers.SendNotification(this, "Gönderildi");
+                    new TimerFormKapatma(this);
+                    this.Cursor = Cursors.Default;
                 }
-                catch (WebException)
+                else if (response.State == 0)
                 {
                     this.Cursor = Cursors.Default;
-                    MessageBox.Show("İnternete Bağlanılamadı!");
+                    MessageBox.Show("Malzeme Üretime Gönderilemedi!", "Hata", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(response.ResponseString, "Tanımlanamayan Response");
+                }
+            }
+            catch (WebException)
+            {
+                this.Cursor = Cursors.Default;
+                MessageBox.Show("İnternete Bağlanılamadı!");
             }
             this.Cursor = Cursors.Default;
         }
