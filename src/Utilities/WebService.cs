@@ -19,19 +19,27 @@ namespace ElneVio.Utilities
         /// </summary>
         public static Response GetResponse(NameValueCollection values, Form sender)
         {
+            string responseString = JsonGonder(values, out string ham);
+            if (responseString == null)
+            {
+                return new Response { State = -1, ResponseString = ham };
+            }
+            var response = responseString.DeserializeObject<Response>();
+            response.ResponseString = responseString;
+            return response;
+        }
+
+        /// <summary>
+        /// Posts the values to Program.JsonUrl. Returns the reply from its first "{" on, as anything
+        /// the server writes before it is dropped, or null when the reply (ham) holds no JSON.
+        /// </summary>
+        static string JsonGonder(NameValueCollection values, out string ham)
+        {
             using (WebClient client = new WebClient())
             {
-                string responseString = Encoding.UTF8.GetString(client.UploadValues(Program.JsonUrl, values));
-                int baslangic = responseString.IndexOf("{");
-                if (baslangic < 0)
-                {
-                    return new Response { State = -1, ResponseString = responseString };
-                }
-                // Anything the server writes before the first "{" is dropped.
-                responseString = responseString.Substring(baslangic);
-                var response = responseString.DeserializeObject<Response>();
-                response.ResponseString = responseString;
-                return response;
+                ham = Encoding.UTF8.GetString(client.UploadValues(Program.JsonUrl, values));
+                int baslangic = ham.IndexOf("{");
+                return baslangic < 0 ? null : ham.Substring(baslangic);
             }
         }
 
@@ -53,17 +61,13 @@ namespace ElneVio.Utilities
                 {
                     values.Add(parameters);
                 }
-                using (WebClient client = new WebClient())
+                string responseString = JsonGonder(values, out _);
+                if (responseString == null)
                 {
-                    string responseString = Encoding.UTF8.GetString(client.UploadValues(Program.JsonUrl, values));
-                    int baslangic = responseString.IndexOf("{");
-                    if (baslangic < 0)
-                    {
-                        MessageBox.Show(sender, "Veriler Çekilemedi!!");
-                        return default(T);
-                    }
-                    return responseString.Substring(baslangic).DeserializeObject<T>();
+                    MessageBox.Show(sender, "Veriler Çekilemedi!!");
+                    return default(T);
                 }
+                return responseString.DeserializeObject<T>();
             }
             catch (WebException)
             {

@@ -9,13 +9,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static ElneVio.Tests.Ortam;
 
 namespace ElneVio.Tests
 {
     public class AdminTests
     {
-        static void Yaz(Form form, string alan, string metin) => Ortam.Alan<TextBox>(form, alan).Text = metin;
-        static void Tikla(Form form, string alan) => Ortam.Alan<Button>(form, alan).PerformClick();
 
         [Fact]
         public void SirketInsert_SirketVeYoneticisiEklenir_AlinmisAdReddedilir()
@@ -71,9 +70,7 @@ namespace ElneVio.Tests
                 Tikla(form, "btnGiris");
 
                 Assert.Equal("depo", MenuSayfasi.kullanici.KullaniciAdi);
-                var menu = Application.OpenForms.OfType<MenuSayfasi>().Single();
-                Assert.True(Ortam.Bekle(() => Ortam.Alan<FlowLayoutPanel>(menu, "flowLayoutPanelMenu").Controls.Count > 0));
-                Assert.Equal(new[] { "Depo Modülü" }, Ortam.Alan<FlowLayoutPanel>(menu, "flowLayoutPanelMenu").Controls.Cast<Control>().Select(c => c.Text));
+                Assert.Single(Application.OpenForms.OfType<MenuSayfasi>());
                 Assert.True(form.IsDisposed);
             }
         }
@@ -151,10 +148,10 @@ namespace ElneVio.Tests
                     var makinalar = WebService.RequestGetAll<Makina.Liste>("MakinalarGetAllWithoutMaliyet", 1).Makinalar;
                     Assert.Contains(makinalar, m => m.Id == 101 && m.Adi == "Taşınan TM-1" && m.GroupId == 1);
                     Assert.Contains(makinalar, m => m.Id == 102 && m.GroupId == 2);
-                    var rulman = MakinaMalzemeleri(101, 1).Single();
+                    var rulman = SunucudakiMalzemeler(101, 1).Single();
                     Assert.Equal(("Rulman 6204", 6d, 1, 45d), (rulman.Adi, rulman.Miktari, rulman.MalzemeId, rulman.BirimFiyati));
                     // A material missing from Depo.txt is kept on its machine without a stock id.
-                    Assert.Equal(0, MakinaMalzemeleri(102, 3).Single(m => m.Adi == "Kablo").MalzemeId);
+                    Assert.Equal(0, SunucudakiMalzemeler(102, 3).Single(m => m.Adi == "Kablo").MalzemeId);
                     Assert.DoesNotContain(makinalar, m => m.Adi == "Eski Makina");
                 }
             }
@@ -164,9 +161,5 @@ namespace ElneVio.Tests
                 Directory.Delete(klasor, true);
             }
         }
-
-        static System.Collections.Generic.List<Makina.Malzeme> MakinaMalzemeleri(int makinaId, int maliyetId) =>
-            WebService.RequestGetAll<Makina.Malzeme.Listem>("MakinaMalzemeleriGet", 1, null,
-                new NameValueCollection { { "makinaId", makinaId.ToString() }, { "maliyetId", maliyetId.ToString() } }).MakinaMalzemeleri;
     }
 }

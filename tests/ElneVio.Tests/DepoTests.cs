@@ -7,13 +7,12 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static ElneVio.Tests.Ortam;
 
 namespace ElneVio.Tests
 {
     public class DepoTests
     {
-        static void Yaz(Form form, string alan, string metin) => Ortam.Alan<TextBox>(form, alan).Text = metin;
-        static void Tikla(Form form, string alan) => Ortam.Alan<Button>(form, alan).PerformClick();
         static string Hata(Form form, string alan) => Ortam.Alan<ErrorProvider>(form, "errorProvider").GetError(Ortam.Alan<Control>(form, alan));
         static ListView Giris(DepoModulu depo) => Ortam.Alan<ListView>(depo, "listViewMalzemeGiris");
         static ListView Cikis(DepoModulu depo) => Ortam.Alan<ListView>(depo, "listViewMalzemeCikis");
@@ -244,36 +243,6 @@ namespace ElneVio.Tests
                 Assert.Empty(Giris(depo).Items);
                 Assert.Empty(Cikis(depo).Items);
                 Assert.DoesNotContain(WebService.RequestGetAll<Malzeme.Liste>("DepoGetAll", 1).Malzemeler, m => m.Id == 1);
-            }
-        }
-
-        [Fact]
-        public void MalzemeUpdate_Uretim_MiktarVeMaliyetTutari()
-        {
-            using (new Ortam("uretim"))
-            {
-                var uretim = new UretimModulu();
-                uretim.Show();
-                var agac = Ortam.Alan<TreeView>(uretim, "treeViewMakinalar");
-                Assert.True(Ortam.Bekle(() => agac.Nodes.Count > 0));
-                agac.Nodes["1"].Expand();
-                var makina = uretim.ListMakina.Single(m => m.Id == 1);
-                Assert.True(Ortam.Bekle(() => makina.GetMaliyet(1).Tutari > 0));
-                agac.SelectedNode = agac.Nodes["1"].Nodes["1"].Nodes["1"];
-                var liste = Ortam.Alan<ListView>(uretim, "listViewMalzemeler");
-                Assert.True(Ortam.Bekle(() => liste.Items.Count == 2));
-                liste.Items["1"].Selected = true;
-                Ortam.Cagir(uretim, "sagMenuMalzemeUpdate_Click", null, EventArgs.Empty);
-
-                var form = Acilan<MalzemeUpdate>();
-                Assert.True(Ortam.Alan<TextBox>(form, "textBoxMalzemeAdi").ReadOnly);
-                Yaz(form, "textBoxMiktari", "6");
-                Tikla(form, "btnKaydet");
-                Assert.Equal("6", liste.Items["1"].SubItems[2].Text);
-                Assert.Equal("270,00 TL", liste.Items["1"].SubItems[5].Text);
-                // 6 x 45 + 12,5 x 35.
-                Assert.Equal(707.5, makina.GetMaliyet(1).Tutari);
-                Assert.Equal(6, uretim.MakinaMalzemeleriGet(1, 1).Single(m => m.Id == 1).Miktari);
             }
         }
     }

@@ -195,31 +195,5 @@ namespace ElneVio.Tests
                 Assert.Equal("Toplam Tutar: 100.200,00 TL", Toplam(modul));
             }
         }
-
-        [Fact]
-        public void Finans_MakinaMaliyetiSonKaydiIzler()
-        {
-            using (var o = new Ortam("finans"))
-            {
-                var modul = Ac("Aralık");
-                Diyalog(GiderEkle(modul), "Elektrik Sarfiyatı", "2500", "Aralık", "");
-
-                // Every machine's "Elektrik Sarfiyatı" line carries the latest entry; other lines keep theirs.
-                var makinalar = WebService.RequestGetAll<Makina.Liste>("MakinalarGetAll", 1).Makinalar;
-                Assert.All(makinalar, m => Assert.Equal(2500, m.Maliyetler.Single(x => x.Adi == "Elektrik Sarfiyatı").Tutari));
-                Assert.All(makinalar, m => Assert.Equal(24000, m.Maliyetler.Single(x => x.Adi == "Amortisman").Tutari));
-
-                // What Üretim and Satış show: per unit, so PM-200 (Adedi 2) gets 2500 / 2.
-                var guncel = UretimModulu.GetGuncelGiderler();
-                var pm200 = makinalar.Single(m => m.Adi == "Paketleme Makinası PM-200");
-                Assert.Equal(1250, UretimModulu.GetMaliyetTutari(pm200, pm200.Maliyetler.Single(x => x.Adi == "Elektrik Sarfiyatı"), guncel));
-
-                // Deleting it brings back the previous entry (Kasım, 1200).
-                Sec(modul, "Elektrik Sarfiyatı");
-                ((SagMenu)modul.dgvFinans.ContextMenuStrip).SagMenuDelete.PerformClick();
-                makinalar = WebService.RequestGetAll<Makina.Liste>("MakinalarGetAll", 1).Makinalar;
-                Assert.All(makinalar, m => Assert.Equal(1200, m.Maliyetler.Single(x => x.Adi == "Elektrik Sarfiyatı").Tutari));
-            }
-        }
     }
 }

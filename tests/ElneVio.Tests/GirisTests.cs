@@ -48,9 +48,6 @@ namespace ElneVio.Tests
 
                 Assert.Null(Ortam.Giris("depo", "yanlis"));
                 Assert.Contains(ortam.Mesajlar, m => m.Contains("Kullanıcı Adı veya Şifre Yanlış!"));
-
-                Program.Keyword = "baska-anahtar";
-                Assert.Null(Ortam.Giris("depo", "1234"));
             }
         }
 

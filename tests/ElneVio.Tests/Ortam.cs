@@ -1,8 +1,10 @@
 using ElneVio.Models;
+using ElneVio.Utilities;
 using ElneVio.Views;
 
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -87,6 +89,15 @@ namespace ElneVio.Tests
             }
         }
 
+        public static void Yaz(Form form, string alan, string metin) => Alan<TextBox>(form, alan).Text = metin;
+        public static void Tikla(Form form, string alan) => Alan<Button>(form, alan).PerformClick();
+
+        /// <summary>
+        /// The materials of a machine's cost, as the server holds them.
+        /// </summary>
+        public static List<Makina.Malzeme> SunucudakiMalzemeler(int makinaId, int maliyetId) =>
+            WebService.RequestGetAll<Makina.Malzeme.Listem>("MakinaMalzemeleriGet", 1, null, new NameValueCollection { ["makinaId"] = makinaId.ToString(), ["maliyetId"] = maliyetId.ToString() }).MakinaMalzemeleri;
+
         public static T Alan<T>(object nesne, string ad)
         {
             var alan = nesne.GetType().GetField(ad, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
@@ -113,7 +124,7 @@ namespace ElneVio.Tests
             return kosul();
         }
 
-        static int BosPort()
+        public static int BosPort()
         {
             var dinleyici = new TcpListener(IPAddress.Loopback, 0);
             dinleyici.Start();
@@ -126,7 +137,7 @@ namespace ElneVio.Tests
         {
             kapatici.Stop();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
-            Sunucu.Stop();
+            Sunucu.Dispose();
         }
     }
 }

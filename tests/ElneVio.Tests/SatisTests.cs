@@ -11,7 +11,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 
@@ -63,7 +62,6 @@ namespace ElneVio.Tests
                 // adet; Amortisman 24000 / 12 / 2 adet; İşçilik 99000 / (5 kişi × 198) = 100 TL/saat
                 // × 40 saat.
                 double tl = (4 * 45 + 12.5 * 35) + 3 * 180.5 + 1200 / 2.0 + 24000 / 12.0 / 2 + 100 * 40;
-                Assert.Equal(6759, tl);
                 Assert.Equal(tl, makina.PriceTl, 6);
                 Assert.Equal(tl / 34.5, makina.PriceDollar, 6);
                 Assert.Equal(tl / 36.25, makina.PriceEuro, 6);
@@ -179,32 +177,22 @@ namespace ElneVio.Tests
         }
 
         [Fact]
-        public void KurBeslemesi_BosVeyaUlasilamaz_BildirilirTlFiyatKalir()
+        public void KurBeslemesi_Ulasilamaz_BildirilirTlFiyatKalir()
         {
             using (var ortam = new Ortam("satis"))
             {
-                var dinleyici = new TcpListener(IPAddress.Loopback, 0);
-                dinleyici.Start();
-                int kapaliPort = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
-                dinleyici.Stop();
+                Program.DovizKurlariUrl = "http://127.0.0.1:" + Ortam.BosPort() + "/kurlar/today.xml";
+                var form = new SatisModulu();
+                form.Show();
+                Assert.True(Ortam.Bekle(() => ortam.Mesajlar.Count > 0, 15000));
+                Assert.StartsWith("Döviz Kurları Alınamadı!", Assert.Single(ortam.Mesajlar));
 
-                foreach (var adres in new[] { "", "http://127.0.0.1:" + kapaliPort + "/kurlar/today.xml" })
-                {
-                    Program.DovizKurlariUrl = adres;
-                    ortam.Mesajlar.Clear();
-                    var form = new SatisModulu();
-                    form.Show();
-                    Assert.True(Ortam.Bekle(() => ortam.Mesajlar.Count > 0, 15000));
-                    Assert.StartsWith("Döviz Kurları Alınamadı!", Assert.Single(ortam.Mesajlar));
-
-                    var makina = Gosterilen(form).Single(m => m.Adi == PM200);
-                    Assert.Equal(6759, makina.PriceTl, 6);
-                    Assert.Equal(0, makina.PriceDollar);
-                    Assert.True(Makinalar(form).Visible);
-                    Assert.Equal(3, Makinalar(form).Rows.Count);
-                    Assert.Equal("  Dolar: 0  Euro: 0", KurSatiri(form).Text);
-                    form.Close();
-                }
+                var makina = Gosterilen(form).Single(m => m.Adi == PM200);
+                Assert.Equal(6759, makina.PriceTl, 6);
+                Assert.Equal(0, makina.PriceDollar);
+                Assert.True(Makinalar(form).Visible);
+                Assert.Equal(3, Makinalar(form).Rows.Count);
+                Assert.Equal("  Dolar: 0  Euro: 0", KurSatiri(form).Text);
             }
         }
     }

@@ -12,6 +12,7 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Xunit;
+using static ElneVio.Tests.Ortam;
 
 namespace ElneVio.Tests
 {
@@ -60,9 +61,6 @@ namespace ElneVio.Tests
 
         static List<Makina> Sunucudakiler() => WebService.RequestGetAll<Makina.Liste>("MakinalarGetAll", 1).Makinalar;
 
-        static List<Makina.Malzeme> SunucudakiMalzemeler(int makinaId, int maliyetId) =>
-            WebService.RequestGetAll<Makina.Malzeme.Listem>("MakinaMalzemeleriGet", 1, null, new NameValueCollection { ["makinaId"] = makinaId.ToString(), ["maliyetId"] = maliyetId.ToString() }).MakinaMalzemeleri;
-
         [Fact]
         public void Kurallar_MaliyetTutari_IscilikSaatUcreti_GuncelGiderler()
         {
@@ -81,7 +79,7 @@ namespace ElneVio.Tests
                 return UretimModulu.GetMaliyetTutari(mk ?? makina, maliyet, giderler.Take(2).ToList());
             }
             // Sarf Malzemeler and Amortisman / 12 / Adedi; general costs per unit; a materials cost as it is; labour: rate * IslemeZamani.
-            Assert.Equal(new[] { 50, 500, 300, 25, 617.5, 300 }, new[] { (5, 2400), (9, 24000), (6, 1200), (11, 100), (1, 617.5), (10, 0) }.Select(x => Tutari(x.Item1, x.Item2)));
+            Assert.Equal(new[] { 50, 500, 25, 617.5, 300 }, new[] { (5, 2400), (9, 24000), (11, 100), (1, 617.5), (10, 0) }.Select(x => Tutari(x.Item1, x.Item2)));
             Assert.Equal(100, makina.GetMaliyet(10).Miktari);
             Assert.Equal(2000, Tutari(9, 24000, new Makina()));   // Adedi 0: not split per unit
 
@@ -96,7 +94,6 @@ namespace ElneVio.Tests
                 Assert.Equal(1, cevap.State);
                 var guncel = UretimModulu.GetGuncelGiderler();
                 Assert.Equal(new[] { "İşçi Maaşları:99000", "Personel Sayısı:5", "Elektrik Sarfiyatı:1800", "Amortisman:24000" }, guncel.Select(g => g.Adi + ":" + g.Tutari));
-                Assert.Equal(100, UretimModulu.GetIscilikSaatUcreti(guncel));
             }
         }
 

@@ -501,7 +501,7 @@ namespace ElneVio.Views.Depo
                             IListMalzeme.Remove(selected);
                             // After a column sort the grid shows a sorted copy, which loses the row
                             // too. The material's cached records go, so the lists below are cleared.
-                            if (dgvDepo.DataSource != IListMalzeme) (dgvDepo.DataSource as BindingList<Malzeme>)?.Remove(selected);
+                            (dgvDepo.DataSource as BindingList<Malzeme>)?.Remove(selected);
                             ListStokTakibi.RemoveAll(s => s.MalzemeId == selected.Id);
                             ControlHelpers.SendNotification(this, "Silindi");
                             dgvDepo.Refresh();
