@@ -1,6 +1,7 @@
 using ElneVio.CustomControls;
 using ElneVio.Models;
 using ElneVio.Utilities;
+using ElneVio.Views;
 using ElneVio.Views.Finans;
 using ElneVio.Views.Uretim;
 using System;
@@ -79,7 +80,16 @@ namespace ElneVio.Tests
                 Ortam.Alan<ComboBox>(modul, "cBoxAy").SelectedItem = "Ekim";
                 Assert.Empty(Satirlar(modul));
                 Assert.Equal("Toplam Tutar: 0,00 TL", Toplam(modul));
+                // With no row, the right-click menu's edit and delete do nothing.
+                ((SagMenu)modul.dgvFinans.ContextMenuStrip).SagMenuUpdate.PerformClick();
+                ((SagMenu)modul.dgvFinans.ContextMenuStrip).SagMenuDelete.PerformClick();
                 Assert.Empty(o.Mesajlar);
+
+                // No list from the server: the loading form closes.
+                Program.JsonUrl = "http://127.0.0.1:" + Ortam.BosPort() + "/";
+                new FinansModulu().Show();
+                Assert.Contains(o.Mesajlar, m => m.Contains("İnternete Bağlanılamadı!"));
+                Assert.True(Ortam.Bekle(() => !Application.OpenForms.OfType<LoadingForm>().Any(f => f.Visible)));
             }
         }
 
@@ -166,6 +176,13 @@ namespace ElneVio.Tests
             {
                 var modul = Ac("Kasım");
                 Sec(modul, "İşçi Maaşları");
+                // An unreachable server is told and the dialog stays open.
+                string adres = Program.JsonUrl;
+                Program.JsonUrl = "http://127.0.0.1:" + Ortam.BosPort() + "/";
+                Diyalog(((SagMenu)modul.dgvFinans.ContextMenuStrip).SagMenuUpdate, null, "1", "Kasım", "", kapat: true);
+                Assert.Equal(new[] { ": İnternete Bağlanılamadı!" }, o.Mesajlar);
+                o.Mesajlar.Clear();
+                Program.JsonUrl = adres;
                 Diyalog(((SagMenu)modul.dgvFinans.ContextMenuStrip).SagMenuUpdate, null, "101500,25", "Kasım", "Kasım maaşları + prim");
 
                 var g = Sunucudakiler().Single(x => x.Id == 12);

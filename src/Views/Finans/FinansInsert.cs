@@ -191,7 +191,17 @@ namespace ElneVio.Views.Finans
                 };
 
 
-                Response response = WebService.GetResponse(data, this);
+                Response response;
+                try
+                {
+                    response = WebService.GetResponse(data, this);
+                }
+                catch (WebException)
+                {
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show("İnternete Bağlanılamadı!");
+                    return;
+                }
                 if (response.State == 1)
                 {
                     // Only name, amount, period and note change here. The cached Turu,

@@ -63,7 +63,11 @@ namespace ElneVio.Views.Finans
             Models.Gider.Liste listeGider = WebService.RequestGetAll<Models.Gider.Liste>("FinansGetAll", MenuSayfasi.kullanici.SirketId, null, null);
             // On a null result, ListAllGider stays null, so ShowList and DonemSec do nothing and
             // the grid and period controls stay hidden.
-            if (listeGider == null) return;
+            if (listeGider == null)
+            {
+                loadingHelper.CloseLoading();
+                return;
+            }
             ListAllGider = listeGider.Giderler;
             // Binding the full list first creates the columns so they can be renamed and sized
             // below. Choosing a period later swaps in the filtered list.
@@ -136,14 +140,15 @@ namespace ElneVio.Views.Finans
 
         private void OnUpdate(object sender, EventArgs e)
         {
-            // The grid allows only one selected row, so index 0 is the chosen record.
+            // The grid allows only one selected row, so index 0 is the chosen record, if any.
+            if (dgvFinans.SelectedRows.Count == 0) return;
             FinansInsert finansInsert = new FinansInsert(this, Islem.Update, (Gider)dgvFinans.SelectedRows[0].DataBoundItem);
             finansInsert.ShowDialog();
         }
 
         private void OnDelete(object sender, EventArgs e)
         {
-            if (sender == null) return;
+            if (sender == null || dgvFinans.SelectedRows.Count == 0) return;
             Gider g = (Gider)dgvFinans.SelectedRows[0].DataBoundItem;
             DialogResult dialogResult = MessageBox.Show(g.Donemi + " dönemi " + g.Adi + " gider kaydını silmek istediğinizden emin misiniz?", "Gider Siliniyor", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
