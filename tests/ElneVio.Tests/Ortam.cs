@@ -110,6 +110,26 @@ namespace ElneVio.Tests
         }
 
         /// <summary>
+        /// Keeps what the forms' async void methods throw on this thread until the next control is
+        /// made: Mono's WinForms context drops it, where .NET ends the program.
+        /// </summary>
+        public static List<Exception> AsyncHatalari()
+        {
+            var hatalar = new List<Exception>();
+            SynchronizationContext.SetSynchronizationContext(new Baglam(hatalar));
+            return hatalar;
+        }
+
+        sealed class Baglam : SynchronizationContext
+        {
+            readonly SynchronizationContext winForms = new WindowsFormsSynchronizationContext();
+            readonly List<Exception> hatalar;
+            public Baglam(List<Exception> hatalar) => this.hatalar = hatalar;
+            public override void Post(SendOrPostCallback d, object state) =>
+                winForms.Post(s => { try { d(s); } catch (Exception ex) { hatalar.Add(ex); } }, state);
+        }
+
+        /// <summary>
         /// Pumps the message loop until the condition holds or the time runs out.
         /// </summary>
         public static bool Bekle(Func<bool> kosul, int milisaniye = 5000)

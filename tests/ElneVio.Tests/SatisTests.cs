@@ -79,7 +79,7 @@ namespace ElneVio.Tests
         [Fact]
         public void MakinaGrubu_GrubaGoreSirayla_TumGruplarHepsi()
         {
-            using (new Ortam("satis"))
+            using (var ortam = new Ortam("satis"))
             {
                 // SM-50 is put before PM-200 in their group.
                 var cevap = WebService.GetResponse(new NameValueCollection
@@ -101,6 +101,15 @@ namespace ElneVio.Tests
                 Assert.Equal(1, Makinalar(form).Rows.Count);
                 menu.DropDownItems[0].PerformClick();
                 Assert.Equal(new[] { PM200, "Shrink Makinası SM-50", "Sıvı Dolum Makinası DM-8" }, adlar());
+
+                // A failed group request is told and adds nothing.
+                Program.JsonUrl = "http://127.0.0.1:" + Ortam.BosPort() + "/";
+                var hatalar = Ortam.AsyncHatalari();
+                Ortam.Cagir(form, "DownloadGroups");
+                Assert.True(Ortam.Bekle(() => ortam.Mesajlar.Contains(": İnternete Bağlanılamadı!")));
+                Ortam.Bekle(() => false, 300);
+                Assert.Empty(hatalar);
+                Assert.Equal(3, menu.DropDownItems.Count);
             }
         }
 
@@ -157,6 +166,12 @@ namespace ElneVio.Tests
                 }
                 Assert.Equal("1_resim.png {Width=320, Height=200} {Width=320, Height=200}", gosterilen);
                 Assert.Empty(ortam.Mesajlar);
+
+                // Another machine's selection releases the tiles.
+                var tile = kutu("1_resim.png");
+                Sec(form, "Shrink Makinası SM-50");
+                Assert.True(tile.IsDisposed);
+                Assert.Empty(panel.Controls);
             }
         }
 

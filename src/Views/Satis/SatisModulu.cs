@@ -206,8 +206,10 @@ namespace ElneVio.Views.Satis
             await Task.Factory.StartNew(() =>
             {
                 var response = Utilities.WebService.RequestGetAll<MakinaGroup.Liste>("MakinaGroupsGetAll", MenuSayfasi.kullanici.SirketId);
-                makinaGroups = response.Groups;
+                makinaGroups = response?.Groups;
             });
+            // RequestGetAll has told the user of a failed request; the menu keeps its "all" item.
+            if (makinaGroups == null) return;
 
             // The synthetic group with Id 0 is added only when at least one machine has GroupId 0,
             // so an empty menu entry never appears.
@@ -288,6 +290,14 @@ namespace ElneVio.Views.Satis
             // The grid is bound to DgvSource, so the bound item is always a Makina.
             Makina makina = (Makina)selectedRows[0].DataBoundItem;
 
+            // The previous machine's tiles and their images are released before the panel is
+            // cleared below.
+            foreach (CustomControls.CustomPictureBox pBox in panelMedia.Controls.OfType<CustomControls.CustomPictureBox>().ToList())
+            {
+                pBox.Image?.Dispose();
+                pBox.Dispose();
+            }
+
             if (makina.Medias == null || makina.Medias.Count == 0)
             {
                 panelMedia.Controls.Clear();
@@ -310,7 +320,7 @@ namespace ElneVio.Views.Satis
                 // When media exist, the properties grid moves below the 100-px media strip with a
                 // 50-px gap.
                 DgvMakinaOzellikleri.Top = panelMedia.Bottom + 50;
-                DgvMakinaOzellikleri.Height = DgvMakinalar.Height - DgvMakinaOzellikleri.Top;
+                DgvMakinaOzellikleri.Height = DgvMakinalar.Bottom - DgvMakinaOzellikleri.Top;
             }
 
             DgvMakinaOzellikleri.Rows.Clear();
@@ -453,7 +463,7 @@ namespace ElneVio.Views.Satis
                     {
                         if (item["Isim"].InnerText == para.ResmiAdi)
                         {
-                            para.Kuru = Convert.ToDouble(item["ForexBuying"].InnerText.Replace('.', ','));
+                            para.Kuru = Convert.ToDouble(item["ForexBuying"].InnerText, System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
                 }
