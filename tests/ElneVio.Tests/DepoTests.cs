@@ -226,9 +226,20 @@ namespace ElneVio.Tests
         [Fact]
         public void MalzemeSil_SiraliGriddenKalkar_ListelerTemizlenir()
         {
-            using (new Ortam("depo"))
+            using (var ortam = new Ortam("depo"))
             {
                 var depo = DepoAc();
+                // A reply without JSON is told, and the records are fetched at the next selection.
+                string adres = Program.JsonUrl;
+                Program.JsonUrl = Ortam.MetinSunucusu("Sunucu hatası");
+                var malzeme = depo.IListMalzeme.First(m => !depo.selectedMalzemeIds.Contains(m.Id));
+                Sec(depo, malzeme.Adi);
+                Assert.Contains(": Veriler Çekilemedi!!", ortam.Mesajlar);
+                Program.JsonUrl = adres;
+                Sec(depo, depo.IListMalzeme.First(m => m != malzeme).Adi);
+                Sec(depo, malzeme.Adi);
+                Assert.Contains(malzeme.Id, depo.selectedMalzemeIds);
+
                 int sutun = depo.dgvDepo.Columns["Miktari"].Index;
                 Ortam.Cagir(depo, "dgvDepo_ColumnHeaderMouseClick", depo.dgvDepo, new DataGridViewCellMouseEventArgs(sutun, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
                 Assert.NotSame(depo.IListMalzeme, depo.dgvDepo.DataSource);
@@ -243,6 +254,14 @@ namespace ElneVio.Tests
                 Assert.Empty(Giris(depo).Items);
                 Assert.Empty(Cikis(depo).Items);
                 Assert.DoesNotContain(WebService.RequestGetAll<Malzeme.Liste>("DepoGetAll", 1).Malzemeler, m => m.Id == 1);
+
+                // With no row or record selected, the right-click menus do nothing.
+                foreach (string menu in new[] { "sagMenuDepoInsert", "sagMenuDepoUretimeGonder", "sagMenuDepoUpdate", "sagMenuDepoDelete" })
+                    Ortam.Alan<ToolStripMenuItem>(depo, menu).PerformClick();
+                // As a right-click on the entries list opens its menu.
+                Ortam.Cagir(Ortam.Alan<ContextMenuStrip>(depo, "SagMenuStokTakibi"), "SetSourceControl", Giris(depo));
+                Ortam.Alan<ToolStripMenuItem>(depo, "SagMenuStokTakibiDuzenle").PerformClick();
+                Ortam.Alan<ToolStripMenuItem>(depo, "SagMenuStokTakibiSil").PerformClick();
             }
         }
     }

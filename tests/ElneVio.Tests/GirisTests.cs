@@ -4,9 +4,6 @@ using ElneVio.Views;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -57,27 +54,7 @@ namespace ElneVio.Tests
             using (var ortam = new Ortam("depo"))
             {
                 // Text before the first "{" is dropped.
-                var dinleyici = new TcpListener(IPAddress.Loopback, 0);
-                dinleyici.Start();
-                int port = ((IPEndPoint)dinleyici.LocalEndpoint).Port;
-                var cevap = new Thread(() =>
-                {
-                    for (int i = 0; i < 2; i++)
-                    {
-                        using (var istemci = dinleyici.AcceptTcpClient())
-                        {
-                            var akis = istemci.GetStream();
-                            akis.Read(new byte[8192], 0, 8192);
-                            string govde = i == 0 ? "Uyarı: satır 3\n{\"State\":1,\"Id\":7,\"Message\":\"tamam\"}" : "Sunucu hatası";
-                            byte[] b = Encoding.UTF8.GetBytes(govde);
-                            byte[] baslik = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + b.Length + "\r\nConnection: close\r\n\r\n");
-                            akis.Write(baslik, 0, baslik.Length);
-                            akis.Write(b, 0, b.Length);
-                        }
-                    }
-                });
-                cevap.Start();
-                Program.JsonUrl = "http://127.0.0.1:" + port + "/";
+                Program.JsonUrl = Ortam.MetinSunucusu("Uyarı: satır 3\n{\"State\":1,\"Id\":7,\"Message\":\"tamam\"}", "Sunucu hatası");
                 var response = WebService.GetResponse(new NameValueCollection { { "request", "X" } }, null);
                 Assert.Equal(1, response.State);
                 Assert.Equal(7, response.Id);
@@ -87,11 +64,9 @@ namespace ElneVio.Tests
                 response = WebService.GetResponse(new NameValueCollection { { "request", "X" } }, null);
                 Assert.Equal(-1, response.State);
                 Assert.Equal("Sunucu hatası", response.ResponseString);
-                cevap.Join();
-                dinleyici.Stop();
 
                 // Nothing listens here: GetResponse throws, RequestGetAll tells the user and gives null.
-                Program.JsonUrl = "http://127.0.0.1:" + port + "/";
+                Program.JsonUrl = "http://127.0.0.1:" + Ortam.BosPort() + "/";
                 Assert.Throws<WebException>(() => WebService.GetResponse(new NameValueCollection { { "request", "X" } }, null));
                 Assert.Null(WebService.RequestGetAll<Malzeme.Liste>("DepoGetAll", 1));
                 Assert.Contains(ortam.Mesajlar, m => m.Contains("İnternete Bağlanılamadı!"));

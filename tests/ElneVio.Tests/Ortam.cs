@@ -11,6 +11,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -142,6 +143,33 @@ namespace ElneVio.Tests
                 Thread.Sleep(10);
             }
             return kosul();
+        }
+
+        /// <summary>
+        /// A server on a free port that answers each request with the next body, as it is, then
+        /// stops. Returns its address.
+        /// </summary>
+        public static string MetinSunucusu(params string[] govdeler)
+        {
+            var dinleyici = new TcpListener(IPAddress.Loopback, 0);
+            dinleyici.Start();
+            new Thread(() =>
+            {
+                foreach (string govde in govdeler)
+                {
+                    using (var istemci = dinleyici.AcceptTcpClient())
+                    {
+                        var akis = istemci.GetStream();
+                        akis.Read(new byte[8192], 0, 8192);
+                        byte[] b = Encoding.UTF8.GetBytes(govde);
+                        byte[] baslik = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: " + b.Length + "\r\nConnection: close\r\n\r\n");
+                        akis.Write(baslik, 0, baslik.Length);
+                        akis.Write(b, 0, b.Length);
+                    }
+                }
+                dinleyici.Stop();
+            }).Start();
+            return "http://127.0.0.1:" + ((IPEndPoint)dinleyici.LocalEndpoint).Port + "/";
         }
 
         public static int BosPort()

@@ -71,7 +71,11 @@ namespace ElneVio.Views.Depo
             var list = WebService.RequestGetAll<Malzeme.Liste>("DepoGetAll", MenuSayfasi.kullanici.SirketId, null, null);
             // On a null result the grid keeps its current source and the rest of the layout is
             // skipped.
-            if (list == null) return;
+            if (list == null)
+            {
+                loadingHelper.CloseLoading();
+                return;
+            }
             IListMalzeme = new BindingList<Malzeme>(list.Malzemeler);
 
             dgvDepo.DataSource = IListMalzeme;
@@ -113,7 +117,9 @@ namespace ElneVio.Views.Depo
                 dgvDepo.Columns[4].Width += (int)(deltaWidth * 0.2);
                 dgvDepo.Columns[5].Width += (int)(deltaWidth * 0.2);
             }
-            // Names are appended to the existing suggestion list.
+            // The suggestion list is filled anew with the names, as this method also runs from
+            // the top menu.
+            textBoxAra.AutoCompleteCustomSource.Clear();
             textBoxAra.AutoCompleteCustomSource.AddRange(IListMalzeme.Select(m => m.Adi).ToArray());
             ExcelHelper.ExcelButonOlustur(dgvDepo, -1, "Depodaki Malzemeler", Pozisyon.SolUst);
 
@@ -126,8 +132,10 @@ namespace ElneVio.Views.Depo
             listViewMalzemeCikis.Location = new System.Drawing.Point(listViewMalzemeGiris.Right + 5, listViewMalzemeGiris.Top);
             listViewMalzemeCikis.Size = new System.Drawing.Size(280, listViewMalzemeGiris.Height);
 
-            // This method also runs from the top menu, so columns are added only on the first load
-            // to avoid duplicate headers.
+            // This method also runs from the top menu, so the columns are made again at their first
+            // widths before they are widened below.
+            listViewMalzemeGiris.Columns.Clear();
+            listViewMalzemeCikis.Columns.Clear();
             if (listViewMalzemeGiris.Columns.Count == 0)
             {
                 listViewMalzemeGiris.Columns.Add("S.N.", 40, HorizontalAlignment.Right);
@@ -186,9 +194,9 @@ namespace ElneVio.Views.Depo
                     var reqparm = new NameValueCollection { { "request", "StokTakibiGet" }, { "sirketId", MenuSayfasi.kullanici.SirketId.ToString() }, { "malzemeId", malzemeId.ToString() }, { "keyword", Program.Keyword } };
                     byte[] responsebytes = client.UploadValues(Program.JsonUrl, reqparm);
                     string responsebody = Encoding.UTF8.GetString(responsebytes);
-                    // An empty body counts as a failure and returns null, so the caller does not
-                    // mark this material as fetched.
-                    if (responsebody.Length > 0)
+                    // A body with no JSON, empty or plain text, counts as a failure and returns
+                    // null, so the caller does not mark this material as fetched.
+                    if (responsebody.Contains("{"))
                     {
                         // Anything the server writes before the first "{" is dropped so that only
                         // the JSON object is parsed.
@@ -221,7 +229,8 @@ namespace ElneVio.Views.Depo
         private void sagMenuDepoInsert_Click(object sender, EventArgs e)
         {
             // The grid is single-select with full-row selection, so index 0 is the only selected
-            // row. This needs a row to be selected.
+            // row. Without one (after a delete, or an empty search) the menu does nothing.
+            if (dgvDepo.SelectedRows.Count == 0) return;
             var selectedMalzeme = (Malzeme)dgvDepo.SelectedRows[0].DataBoundItem;
             var form = new MalzemeInsert(this, selectedMalzeme);
             form.Show();
@@ -229,6 +238,7 @@ namespace ElneVio.Views.Depo
 
         private void sagMenuDepoUpdate_Click(object sender, EventArgs e)
         {
+            if (dgvDepo.SelectedRows.Count == 0) return;
             var selectedMalzeme = (Malzeme)dgvDepo.SelectedRows[0].DataBoundItem;
             var form = new MalzemeUpdate(this, selectedMalzeme);
             form.Show();
@@ -270,6 +280,7 @@ namespace ElneVio.Views.Depo
 
         private void sagMenuDepoUretimeGonder_Click(object sender, EventArgs e)
         {
+            if (dgvDepo.SelectedRows.Count == 0) return;
             var selectedMalzeme = (Malzeme)dgvDepo.SelectedRows[0].DataBoundItem;
             var form = new UretimeGonder(this, selectedMalzeme);
             form.Show();
@@ -399,6 +410,7 @@ namespace ElneVio.Views.Depo
             // Both list views share this menu. SourceControl tells which one the menu was opened
             // on.
             var listView = (ListView)(((ToolStripMenuItem)sender).Owner as ContextMenuStrip).SourceControl;
+            if (listView.SelectedItems.Count == 0) return;
             ListViewItem selectedItem = listView.SelectedItems[0];
             // Item.Name holds the record Id, set when the row was added. Single requires exactly
             // one cached record with that Id and throws otherwise.
@@ -410,6 +422,7 @@ namespace ElneVio.Views.Depo
         {
             if (sender == null) return;
             var listView = (ListView)(((ToolStripMenuItem)sender).Owner as ContextMenuStrip).SourceControl;
+            if (listView.SelectedItems.Count == 0) return;
             ListViewItem selectedItem = listView.SelectedItems[0];
             StokKaydi selected = ListStokTakibi.Single(s => s.Id == Convert.ToInt32(selectedItem.Name));
             if (MessageBox.Show("Bu " + selected.KayitTuru + " Kaydını Silmek İstediğinize Emin Misiniz?", "Kayıt Siliniyor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -480,6 +493,7 @@ namespace ElneVio.Views.Depo
 
         private void sagMenuDepoDelete_Click(object sender, EventArgs e)
         {
+            if (dgvDepo.SelectedRows.Count == 0) return;
             var selectedMalzeme = (Malzeme)dgvDepo.SelectedRows[0].DataBoundItem;
             if (MessageBox.Show(selectedMalzeme.Adi + " İsimli Malzemeyi Silmek İstediğinize Emin Misiniz?", "Malzeme Siliniyor", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
