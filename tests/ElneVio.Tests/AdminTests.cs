@@ -131,8 +131,6 @@ namespace ElneVio.Tests
                 "{\"makinaMalzemeTum\":[{\"id\":1,\"malzemeAdi\":\"Rulman 6204\",\"Miktari\":6,\"maliyetAdi\":\"Mekanik Malzeme Maliyeti\",\"makinaAdi\":\"Taşınan TM-1\"}," +
                 "{\"id\":2,\"malzemeAdi\":\"Kablo\",\"Miktari\":20,\"maliyetAdi\":\"Elektrik Malzeme Maliyeti\",\"makinaAdi\":\"Taşınan TM-2\"}," +
                 "{\"id\":3,\"malzemeAdi\":\"Sac Levha 2mm\",\"Miktari\":8,\"maliyetAdi\":\"Mekanik Malzeme Maliyeti\",\"makinaAdi\":\"Eski Makina\"}]}");
-            File.WriteAllText(Path.Combine(klasor, "Tablolar", "Depo.txt"),
-                "{\"Malzemeler\":[{\"Id\":1,\"Adi\":\"Rulman 6204\"},{\"Id\":2,\"Adi\":\"Sac Levha 2mm\"}]}");
             try
             {
                 Environment.CurrentDirectory = klasor;
@@ -140,6 +138,20 @@ namespace ElneVio.Tests
                 {
                     var panel = new AdminPaneli();
                     panel.Show();
+                    // A table that can't be read is told, and nothing is sent.
+                    Ortam.Cagir(panel, "menuButtonDBMove_Click", null, EventArgs.Empty);
+                    Assert.Contains("Depo.txt", Assert.Single(ortam.Mesajlar));
+                    ortam.Mesajlar.Clear();
+
+                    File.WriteAllText(Path.Combine(klasor, "Tablolar", "Depo.txt"),
+                        "{\"Malzemeler\":[{\"Id\":1,\"Adi\":\"Rulman 6204\"},{\"Id\":2,\"Adi\":\"Sac Levha 2mm\"}]}");
+                    // An unreachable server is told for the machines and for the materials.
+                    string adres = Program.JsonUrl;
+                    Program.JsonUrl = "http://127.0.0.1:" + Ortam.BosPort() + "/";
+                    Ortam.Cagir(panel, "menuButtonDBMove_Click", null, EventArgs.Empty);
+                    Assert.Equal(2, ortam.Mesajlar.Count(m => m == ": İnternete Bağlanılamadı!"));
+                    ortam.Mesajlar.Clear();
+                    Program.JsonUrl = adres;
                     Ortam.Cagir(panel, "menuButtonDBMove_Click", null, EventArgs.Empty);
 
                     Assert.Equal(new[] { ": Makina Malzemleri: 2", ": Sahipsiz Malzemeler: 1", ": Kayıp Makinalar: 1", ": Kayıp Malzemeler: 1" }, ortam.Mesajlar.Take(4));

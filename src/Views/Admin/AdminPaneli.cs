@@ -56,16 +56,20 @@ namespace ElneVio.Views.Admin
         private void menuButtonDBMove_Click(object sender, EventArgs e)
         {
             // Makinaları oluşturma
-            tablolariOlustur("Makinalar");
+            bool yuklendi = tablolariOlustur("Makinalar");
             // This must come after the load above, because it reads the field that the load fills.
-            // If the load fails, the field keeps its previous value, which is null on the first
-            // run.
             List<Makina> listMakina = ListMakina;
             // Malzemeleri oluşturma
-            tablolariOlustur("üretim_makinaMalzemeler");
+            yuklendi &= tablolariOlustur("üretim_makinaMalzemeler");
             List<Makina.Malzeme> listMakinaMalzemeleri = new List<Makina.Malzeme>();
             // Depo
-            tablolariOlustur("depo");
+            yuklendi &= tablolariOlustur("depo");
+            // A table that could not be loaded stops the move before any list is used.
+            if (!yuklendi)
+            {
+                Cursor = Cursors.Default;
+                return;
+            }
             List<string> listsahipsiz = new List<string>();
             List<string> listkayip = new List<string>();
 
@@ -122,7 +126,7 @@ namespace ElneVio.Views.Admin
             InsertMakinaMalzemeList(listMakinaMalzemeleri);
         }
 
-        private void tablolariOlustur(string islem)
+        private bool tablolariOlustur(string islem)
         {
             try
             {
@@ -157,7 +161,7 @@ namespace ElneVio.Views.Admin
                 else
                 {
                     MessageBox.Show("Tablo Yanlış!!");
-                    return;
+                    return false;
                 }
                 // The path is relative to the working directory, and the file is read as UTF-8.
                 StreamReader okuyucu = new StreamReader("Tablolar\\" + tabloAdi + ".txt", System.Text.Encoding.UTF8);
@@ -168,23 +172,23 @@ namespace ElneVio.Views.Admin
                 if (islem == "üretim_makinaMalzemeler")
                 {
                     var norvonixMalzemeListesi = OtherHelpers.DeserializeObject<NorvonixMalzeme.Liste>(metin);
-                    if (norvonixMalzemeListesi == null) return;
+                    if (norvonixMalzemeListesi == null) return false;
                     ListNorvonixMalzeme = norvonixMalzemeListesi.makinaMalzemeTum;
-                    return;
+                    return ListNorvonixMalzeme != null;
                 }
                 else if (islem == "Makinalar")
                 {
                     var ListeMakina = OtherHelpers.DeserializeObject<Makina.Liste>(metin);
-                    if (ListeMakina == null) return;
+                    if (ListeMakina == null) return false;
                     ListMakina = ListeMakina.Makinalar;
-                    return;
+                    return ListMakina != null;
                 }
                 else if (islem == "depo")
                 {
                     var malzemeListesi = OtherHelpers.DeserializeObject<Malzeme.Liste>(metin);
-                    if (malzemeListesi == null) return;
+                    if (malzemeListesi == null) return false;
                     ListDepoMalzeme = malzemeListesi.Malzemeler;
-                    return;
+                    return ListDepoMalzeme != null;
                 }
 
 
@@ -196,7 +200,7 @@ namespace ElneVio.Views.Admin
                 if (metin == "")
                 {
                     satirSayisi = 0;
-                    return;
+                    return false;
                 }
                 else if (metin.Contains("[]"))
                 {
@@ -241,7 +245,7 @@ namespace ElneVio.Views.Admin
                 else
                 {
                     MessageBox.Show("Tablo Yanlış!!");
-                    return;
+                    return false;
                 }
 
 
@@ -289,11 +293,13 @@ namespace ElneVio.Views.Admin
                         }
                     }
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
                 Cursor = Cursors.Default;
+                return false;
             }
         }
 
@@ -347,18 +353,29 @@ namespace ElneVio.Views.Admin
                 // An empty list returns before any request is made.
                 if (malzemeler.Count == 0)
                 {
+                    Cursor = Cursors.Default;
                     MessageBox.Show("Malzeme Seçmediniz!", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 using (WebClient client = new WebClient())
                 {
-                    var result = WebService.GetResponse(new NameValueCollection()
+                    Response result;
+                    try
                     {
-                        { "request", "MakinaMalzemeInsertAllList" } ,
-                        { "sirketId", "1" },
-                        { "jsonString", OtherHelpers.SerializeObject(malzemeler) },
-                        { "keyword", Program.Keyword }
-                    }, this);
+                        result = WebService.GetResponse(new NameValueCollection()
+                        {
+                            { "request", "MakinaMalzemeInsertAllList" } ,
+                            { "sirketId", "1" },
+                            { "jsonString", OtherHelpers.SerializeObject(malzemeler) },
+                            { "keyword", Program.Keyword }
+                        }, this);
+                    }
+                    catch (WebException)
+                    {
+                        Cursor = Cursors.Default;
+                        MessageBox.Show("İnternete Bağlanılamadı!");
+                        return;
+                    }
 
                     if (result.State == 1)
                     {
