@@ -33,6 +33,7 @@ namespace ElneVio.CustomControls
             // Width - 3 keeps the 3-pixel pen inside the control edges.
             g.DrawRectangle(p, 0, 0, Width - 3, Height - 3);
             p.Dispose();
+            g.Dispose();
         }
 
         private void CustomPictureBox_MouseLeave(object sender, EventArgs e)
@@ -44,6 +45,7 @@ namespace ElneVio.CustomControls
         {
             MediaDisplayer mediaDisplayer = new MediaDisplayer(this);
             mediaDisplayer.ShowDialog();
+            mediaDisplayer.Dispose();
         }
 
         public void LoadImage(string path)
@@ -58,6 +60,7 @@ namespace ElneVio.CustomControls
                 {
                     gr.DrawImage(bitmap, new Rectangle(Point.Empty, newImage.Size));
                 }
+                Image?.Dispose();
                 Image = newImage;
             }
         }
@@ -69,6 +72,7 @@ namespace ElneVio.CustomControls
             {
                 gr.DrawImage(image, new Rectangle(Point.Empty, newImage.Size));
             }
+            Image?.Dispose();
             Image = newImage;
         }
     }
