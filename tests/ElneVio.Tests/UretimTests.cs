@@ -236,7 +236,7 @@ namespace ElneVio.Tests
         [Fact]
         public void MakinaGruplari_EkleAdDegistirSiralaSil_SiralamaDugmesi()
         {
-            using (new Ortam("uretim"))
+            using (var ortam = new Ortam("uretim"))
             {
                 var m = Modul();
                 var paketleme = Grup(m, 1);
@@ -253,6 +253,12 @@ namespace ElneVio.Tests
                 form.Show();
                 var liste = A<ListBox>(form, "lstBoxGroups");
                 Assert.True(Ortam.Bekle(() => liste.Items.Count == 2));
+                // A save with nothing changed (moved up and back) warns; a later save still goes through.
+                liste.SelectedIndex = 1;
+                Tikla(form, "BtnUp");
+                Tikla(form, "BtnDown");
+                Tikla(form, "BtnSave");
+                Assert.Contains(ortam.Mesajlar, x => x.Contains("herhangi bir değişiklik yapmadınız"));
                 A<TextBox>(form, "txtBoxGroup").Text = "Kesim";
                 A<Button>(form, "BtnAdd").PerformClick();
                 liste.SelectedIndex = 2;

@@ -40,7 +40,7 @@ namespace ElneVio.Views.Uretim
             }
             DbGroups = listGroup.Groups;
             // The list box shows ExistingGroups while DbGroups is kept as the baseline that
-            // BtnSave_Click compares against and then shrinks.
+            // BtnSave_Click compares against, on every save.
             var ExistingGroups = DbGroups.Clone();
             lstBoxGroups.Items.AddRange(ExistingGroups.ToArray());
             lstBoxGroups.DisplayMember = "Name";
@@ -221,6 +221,7 @@ namespace ElneVio.Views.Uretim
         {
             var groupsAdd = new List<MakinaGroup>();
             var groupsUpdate = new List<MakinaGroup>();
+            var groupsDelete = DbGroups.ToList();
 
             var listBoxCount = lstBoxGroups.Items.Count;
             for (int i = 0; i < listBoxCount; i++)
@@ -241,21 +242,21 @@ namespace ElneVio.Views.Uretim
                     {
                         groupsUpdate.Add(group);
                     }
-                    // Each matched group is removed from DbGroups, so after the loop DbGroups
-                    // holds only the groups missing from the list box, and Insert sends them as
-                    // the delete list.
-                    DbGroups.Remove(dbGroup);
+                    // Each matched group is removed from groupsDelete (a copy, so a later save
+                    // still finds the baseline), so after the loop groupsDelete holds only the
+                    // groups missing from the list box, and Insert sends them as the delete list.
+                    groupsDelete.Remove(dbGroup);
                 }
             }
             // Nothing is sent when there is nothing to add, nothing renamed or moved, and no
             // baseline group left over to delete.
-            if (groupsAdd.Count == 0 && groupsUpdate.Count == 0 && DbGroups.Count == 0)
+            if (groupsAdd.Count == 0 && groupsUpdate.Count == 0 && groupsDelete.Count == 0)
             {
                 MessageBox.Show("Grup Listesinde herhangi bir değişiklik yapmadınız.", "Değişiklik Yapılmadı",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            Insert(groupsAdd, groupsUpdate, DbGroups);
+            Insert(groupsAdd, groupsUpdate, groupsDelete);
         }
 
         private void Insert(List<MakinaGroup> groupsAdd, List<MakinaGroup> groupsUpdate, List<MakinaGroup> groupsDelete)
