@@ -265,6 +265,10 @@ namespace ElneVio.Tests
                 A<Button>(form, "BtnUp").PerformClick();
                 liste.SelectedIndex = 2;
                 Ortam.Cagir(form, "RightMenuRename_Click", null, EventArgs.Empty);
+                // The name of another group, even a new one, is refused.
+                A<TextBox>(form, "txtBoxGroup").Text = "kesim";
+                A<Button>(form, "BtnRename").PerformClick();
+                Assert.Equal("Bu isimde bir grup zaten var!", A<ErrorProvider>(form, "errorProvider").GetError(A<TextBox>(form, "txtBoxGroup")));
                 A<TextBox>(form, "txtBoxGroup").Text = "Dolum Hattı";
                 A<Button>(form, "BtnRename").PerformClick();
                 liste.SelectedIndex = 0;

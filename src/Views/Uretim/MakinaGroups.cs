@@ -289,8 +289,8 @@ namespace ElneVio.Views.Uretim
                     var groups = new List<MakinaGroup>();
                     foreach (MakinaGroup group in lstBoxGroups.Items)
                     {
-                        // New groups are matched back by exact, case-sensitive name. BtnEkle_Click
-                        // rejects case-insensitive duplicates, so at most one added group matches.
+                        // New groups are matched back by exact, case-sensitive name. BtnEkle_Click and
+                        // BtnRename_Click reject case-insensitive duplicates, so at most one group matches.
                         var foundGroup = groupsAdd.SingleOrDefault(g => g.Name.Equals(group.Name));
                         if (foundGroup != null)
                         {
@@ -425,12 +425,24 @@ namespace ElneVio.Views.Uretim
 
         private void BtnRename_Click(object sender, EventArgs e)
         {
+            // A name is refused as in BtnEkle_Click; the group may keep its own name.
+            string grup = txtBoxGroup.Text.Trim();
+            if (String.IsNullOrEmpty(grup) || grup.ToLower() == PlaceholderText.ToLower())
+            {
+                errorProvider.SetError(txtBoxGroup, "Grup ismi boş olamaz!");
+                return;
+            }
+            if (lstBoxGroups.Items.Cast<MakinaGroup>().Any(g => g != lstBoxGroups.SelectedItem && String.Equals(g.Name, grup, StringComparison.CurrentCultureIgnoreCase)) || grup.ToLower() == "diğer makinalar")
+            {
+                errorProvider.SetError(txtBoxGroup, "Bu isimde bir grup zaten var!");
+                return;
+            }
             // The item is removed and reinserted because the ListBox does not redraw an item's
             // text when only its Name property changes.
             int index = lstBoxGroups.Items.IndexOf(lstBoxGroups.SelectedItem);
             var group = (MakinaGroup)lstBoxGroups.SelectedItem;
             lstBoxGroups.Items.RemoveAt(index);
-            group.Name = txtBoxGroup.Text.Trim();
+            group.Name = grup;
             lstBoxGroups.Items.Insert(index, group);
             SetAsPlaceholder();
             SetButtonsPosition(false);
