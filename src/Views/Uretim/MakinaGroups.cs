@@ -346,7 +346,7 @@ namespace ElneVio.Views.Uretim
 
                 // Sürüklenen eleman imleç halindeyken okunması için ListBox'un üzerinde doğru konumda bir etiket oluşturuluyor.
                 var dragSize = SystemInformation.DragSize;
-                dragBoxFromMouseDown = new Rectangle(new Point(e.X + dragSize.Width / 2, e.Y), dragSize);
+                dragBoxFromMouseDown = new Rectangle(new Point(e.X - dragSize.Width / 2, e.Y - dragSize.Height / 2), dragSize);
                 var selectedItem = (MakinaGroup)lstBoxGroups.SelectedItem;
                 CursorLabel.Text = selectedItem.Name;
                 CursorLabel.Location = e.Location;
