@@ -105,7 +105,13 @@ namespace ElneVio.Tests
                 var m = Modul();
                 Assert.Equal(new[] { "1 - Paketleme (2)", "2 - Dolum (1)", "3 - Diğer Makinalar (0)" }, Agac(m).Nodes.Cast<TreeNode>().Select(n => n.Text));
                 var paketleme = Grup(m, 1);
-                var makina = YeniMakina(m, 1, "Kesim Km-1", "4", "3");
+                // A processing time that is not a whole number is refused before anything is sent.
+                var form = MakinaFormu(new MakinaInsert(m, 1), "Kesim Km-1", "4", "1,5");
+                Tikla(form, "btnKaydet");
+                Assert.NotEmpty(A<ErrorProvider>(form, "errorProvider").GetError(A<TextBox>(form, "textBoxIslemeZamani")));
+                Yaz(form, "textBoxIslemeZamani", "3");
+                Tikla(form, "btnKaydet");
+                var makina = m.ListMakina.Single(x => x.Adi == "Kesim Km-1");
                 Assert.Equal(new[] { PM, SM, "KESİM KM-1" }, Adlar(paketleme));
                 Assert.Equal("1 - Paketleme (3)", paketleme.Text);
 
@@ -206,6 +212,11 @@ namespace ElneVio.Tests
                 Ortam.Cagir(form, "AddPictureBox", new Media { Url = resim, Type = Media.Types.Image }, 0);
                 Ortam.Cagir(form, "AddPictureBox", new Media { Url = video, Type = Media.Types.Video }, 1);
                 Assert.Empty(A<System.Collections.IList>(ortam.Sunucu, "hataRaporlari"));
+                // Out of range, the processing time is refused before anything is sent.
+                Yaz(form, "textBoxIslemeZamani", "40000");
+                Tikla(form, "btnKaydet");
+                Assert.Equal(2, Sunucudakiler().Single(x => x.Id == makina.Id).IslemeZamani);
+                Yaz(form, "textBoxIslemeZamani", "5");
                 A<Button>(form, "btnKaydet").PerformClick();
                 var kayit = Sunucudakiler().Single(x => x.Id == makina.Id);
                 Assert.Equal((2d, 5), (kayit.Adedi, kayit.IslemeZamani));

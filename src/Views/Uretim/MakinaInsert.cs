@@ -208,9 +208,15 @@ namespace ElneVio.Views.Uretim
 
             // Empty fields are sent as "0". The server receives the text itself, while the local
             // model gets the parsed value. Convert.ToInt16 accepts only whole numbers from -32768
-            // to 32767.
+            // to 32767, so any other processing time is refused here, before anything is sent.
             var adedi = textBoxAdedi.Text == "" ? "0" : textBoxAdedi.Text.Trim();
             var islemeZamani = textBoxIslemeZamani.Text == "" ? "0" : textBoxIslemeZamani.Text.Trim();
+            if (!short.TryParse(islemeZamani, out _))
+            {
+                this.Cursor = Cursors.Default;
+                ControlHelpers.ErrorProviderGoster(errorProvider, textBoxIslemeZamani, "İşleme zamanı 32767'ye kadar bir tam sayı olmalıdır.", ErrorIconAlignment.MiddleRight);
+                return;
+            }
 
             switch (islem)
             {
