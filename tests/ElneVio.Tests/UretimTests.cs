@@ -100,9 +100,17 @@ namespace ElneVio.Tests
         [Fact]
         public void MakinaEkle_DepodanSarfMalzemesi_MaliyetDokumu()
         {
-            using (new Ortam("uretim"))
+            using (var ortam = new Ortam("uretim"))
             {
                 var m = Modul();
+                // Groups that cannot be loaded close the form once the user is told.
+                string adres = Program.JsonUrl;
+                Program.JsonUrl = "http://127.0.0.1:" + BosPort() + "/";
+                var kapanan = new MakinaInsert(m, 1);
+                kapanan.Show();
+                Assert.True(Ortam.Bekle(() => kapanan.IsDisposed));
+                Assert.Contains(ortam.Mesajlar, x => x.Contains("İnternete Bağlanılamadı!"));
+                Program.JsonUrl = adres;
                 Assert.Equal(new[] { "1 - Paketleme (2)", "2 - Dolum (1)", "3 - Diğer Makinalar (0)" }, Agac(m).Nodes.Cast<TreeNode>().Select(n => n.Text));
                 var paketleme = Grup(m, 1);
                 // A processing time that is not a whole number is refused before anything is sent.

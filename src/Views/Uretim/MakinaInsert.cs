@@ -138,8 +138,14 @@ namespace ElneVio.Views.Uretim
                 await Task.Factory.StartNew(() =>
                 {
                     MakinaGroup.Liste response = WebService.RequestGetAll<MakinaGroup.Liste>("MakinaGroupsGetAll", MenuSayfasi.kullanici.SirketId, null);
-                    ListMakinaGroup = response.Groups;
+                    ListMakinaGroup = response?.Groups;
                 });
+                // A failed request (the user is told) closes the form, as MakinaGroups does.
+                if (ListMakinaGroup == null)
+                {
+                    Close();
+                    return;
+                }
                 // Id 0 is the pseudo-group for machines outside any group, and it matches the
                 // default groupId of the insert constructor. It is appended only to a fetched
                 // list, not to one passed in.
