@@ -216,7 +216,11 @@ namespace ElneVio.Tests
                 // Files picked as ChooseMedia_Click adds them after the file dialog.
                 var form = MakinaFormu(new MakinaInsert(m, makina, m.ListMakinaGroup), "Deneme Makinası", "2", "5");
                 Assert.True(A<Button>(form, "btnVideoSec").Visible);
-                A<DataGridView>(form, "dgvMakinaOzellikleri").Rows.Add("Güç", "5 kW");
+                var ozellikler = A<DataGridView>(form, "dgvMakinaOzellikleri");
+                ozellikler.Rows.Add("Güç", "5 kW");
+                // A file dropped on a feature row moves nothing.
+                var satir = ozellikler.PointToScreen(ozellikler.GetCellDisplayRectangle(0, 0, false).Location);
+                Ortam.Cagir(form, "DGV_DragDrop", ozellikler, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { resim }), 0, satir.X + 5, satir.Y + 5, DragDropEffects.All, DragDropEffects.Move));
                 Ortam.Cagir(form, "AddPictureBox", new Media { Url = resim, Type = Media.Types.Image }, 0);
                 Ortam.Cagir(form, "AddPictureBox", new Media { Url = video, Type = Media.Types.Video }, 1);
                 Assert.Empty(A<System.Collections.IList>(ortam.Sunucu, "hataRaporlari"));

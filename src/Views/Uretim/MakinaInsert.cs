@@ -905,6 +905,10 @@ namespace ElneVio.Views.Uretim
             if (rowIndexOfItemUnderMouseToDrop != -1 && e.Effect == DragDropEffects.Move)
             {
                 DataGridViewRow rowToMove = e.Data.GetData(typeof(DataGridViewRow)) as DataGridViewRow;
+                // A drop that carries no row (a file) or the empty new-entry row moves nothing. A
+                // row dropped on the new-entry row goes last, just before it.
+                if (rowToMove == null || rowToMove.IsNewRow) return;
+                if (dgv.Rows[rowIndexOfItemUnderMouseToDrop].IsNewRow) rowIndexOfItemUnderMouseToDrop--;
 
                 // The row is removed first, then inserted at the target index, so later rows have
                 // already shifted. For example, dragging row 1 onto row 3 leaves it just after the
