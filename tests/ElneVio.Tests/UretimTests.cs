@@ -136,6 +136,11 @@ namespace ElneVio.Tests
                 A<Button>(m, "btnMalzemeEkle").PerformClick();
                 Assert.Equal(2400, SunucudakiMalzemeler(makina.Id, 5).Sum(x => x.ToplamTutari));
 
+                // Expenses that cannot be loaded show no breakdown; the next machine asks again.
+                Program.JsonUrl = "http://127.0.0.1:" + BosPort() + "/";
+                Sec(m, paketleme.Nodes["2"]);
+                Assert.False(Liste(m).Visible);
+                Program.JsonUrl = adres;
                 // From another machine's breakdown to this one.
                 Sec(m, paketleme.Nodes["1"]);
                 Assert.Equal("4.000,00 TL", Tutar(m, 10));

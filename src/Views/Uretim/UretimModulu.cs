@@ -395,11 +395,17 @@ namespace ElneVio.Views.Uretim
 					listViewMalzemeler.Groups.Clear();
 					listViewMalzemeler.Items.Clear();
 					listViewMalzemeler.ContextMenuStrip = null;
-					// Current expenses are fetched only the first time a machine is shown and then
-					// reused for the life of the form.
+					// Current expenses are fetched the first time a machine is shown and then reused
+					// for the life of the form. A failed fetch (the user is told) shows no breakdown;
+					// the hidden list and the unchanged lastNode make the next selection start over.
 					if (GuncelGiderler == null)
 					{
 						GuncelGiderler = GetGuncelGiderler();
+						if (GuncelGiderler == null)
+						{
+							listViewMalzemeler.Visible = false;
+							return;
+						}
 					}
 					// Must run before the loop below, because GetMaliyetTutari reads the Tutari
 					// values set here.
