@@ -174,8 +174,11 @@ namespace ElneVio.Tests
                 // Into SM-50's cost, which holds Rulman already: only Sac Levha is added.
                 var hedef = paketleme.Nodes["2"].Nodes["1"];
                 Sec(m, hedef);
+                // Sorted by a column, the list shows each pasted material on its own row.
+                Ortam.Cagir(Liste(m), "OnColumnClick", new ColumnClickEventArgs(1));
                 Ortam.Cagir(m, "sagMenuMalzemePaste_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "Rulman 6204:2", "Sac Levha 2mm:12,5" }, SunucudakiMalzemeler(2, 1).Select(x => x.Adi + ":" + x.Miktari));
+                Assert.Equal(new[] { "Rulman 6204:2", "Sac Levha 2mm:12,5" }, Liste(m).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + ":" + i.SubItems[2].Text));
                 Ortam.Cagir(m, "sagMenuMalzemePaste_Click", null, EventArgs.Empty);
                 Assert.Contains(ortam.Mesajlar, x => x.Contains("Seçtiğiniz malzemeler zaten eklenmiş!"));
 

@@ -680,12 +680,15 @@ namespace ElneVio.Views.Uretim
 				{
 					return;
 				}
+				// A sorter left from a column click (after AfterSelect cleared it) would move each
+				// new item from the end, so it goes here too.
+				listViewMalzemeler.ListViewItemSorter = null;
 				int count = listViewMalzemeler.Items.Count;
 				foreach (var item in malzemeler)
 				{
 					count++;
-					// The new item is always last, because the sorter was cleared in AfterSelect,
-					// so index count - 1 addresses it.
+					// The new item is always last, because the sorter was cleared above, so index
+					// count - 1 addresses it.
 					listViewMalzemeler.Items.Add(item.Id.ToString(), count.ToString(), 0);
 					listViewMalzemeler.Items[count - 1].SubItems.Add(item.Adi);
 					listViewMalzemeler.Items[count - 1].SubItems.Add(item.Miktari.ToString());
