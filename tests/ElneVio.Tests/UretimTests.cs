@@ -355,6 +355,10 @@ namespace ElneVio.Tests
                 // After a sort, a move saves the whole order shown: within the group (DM-8 dropped on
                 // SM-50), then, sorted again, out of the group (SM-50 by the Taşı menu) and back in at the end.
                 A<Button>(m, "btnMakinaSort").PerformClick();
+                // With no node selected after the sort, a right click on the tree opens no menu.
+                var menu = A<ContextMenuStrip>(m, "sagMenuMakinalar");
+                menu.Show(Agac(m), Point.Empty);
+                Assert.False(menu.Visible);
                 Ortam.Cagir(m, "MoveMakinaInGroup", dolum.Nodes["3"], 2);
                 Assert.Equal(new[] { KM, PM, DM, SM }, Adlar(dolum));
                 Assert.Equal(new[] { "4:1", "1:2", "3:3", "2:4" }, DolumSiralari());

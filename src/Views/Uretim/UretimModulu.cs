@@ -100,10 +100,16 @@ namespace ElneVio.Views.Uretim
 			sagMenuMakinalar.SagMenuRename.Click += SagMenuRename_Click;
 			sagMenuMakinalar.SagMenuAddMakina.Click += SagMenuAddMakina_Click;
 			// Menu items depend on the node level: 0 is a group, 1 is a machine, 2 is a materials
-			// cost.
+			// cost. With no node selected (a right click on empty space after a sort or a delete)
+			// the menu does not open.
 			sagMenuMakinalar.Opening += (s, args) =>
 			{
 				TreeNode tn = treeViewMakinalar.SelectedNode;
+				if (tn == null)
+				{
+					args.Cancel = true;
+					return;
+				}
 				bool lvl0 = tn.Level == 0;
 				bool lvl1 = tn.Level == 1;
 				bool lvl2 = tn.Level == 2;
