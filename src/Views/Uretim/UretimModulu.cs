@@ -861,7 +861,12 @@ namespace ElneVio.Views.Uretim
 
 				var depoGetAll = WebService.RequestGetAll<Malzeme.Liste>("DepoGetAll", MenuSayfasi.kullanici.SirketId, null);
 				if (depoGetAll == null)
+				{
+					// The cursor comes back, and the search is unsubscribed: the next call subscribes it again.
+					txtBoxAra.TextChanged -= txtBoxAra_TextChanged;
+					this.Cursor = Cursors.Default;
 					return;
+				}
 				listDepo = new BindingList<Malzeme>(depoGetAll.Malzemeler);
 
 				dgvDepo.DataSource = listDepo;
