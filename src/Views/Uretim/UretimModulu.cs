@@ -1627,6 +1627,8 @@ namespace ElneVio.Views.Uretim
 					{
 						CursorLabel.Visible = true;
 						treeViewMakinalar.DoDragDrop(treeViewMakinalar.SelectedNode, DragDropEffects.Move);
+						// DoDragDrop returns when the drag ends, on the tree or not.
+						CursorLabel.Visible = false;
 					}
 				}
 			}
