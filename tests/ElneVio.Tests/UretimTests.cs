@@ -100,12 +100,26 @@ namespace ElneVio.Tests
         [Fact]
         public void MakinaEkle_DepodanSarfMalzemesi_MaliyetDokumu()
         {
-            using (new Ortam("uretim"))
+            using (var ortam = new Ortam("uretim"))
             {
                 var m = Modul();
+                // Groups that cannot be loaded close the form once the user is told.
+                string adres = Program.JsonUrl;
+                Program.JsonUrl = "http://127.0.0.1:" + BosPort() + "/";
+                var kapanan = new MakinaInsert(m, 1);
+                kapanan.Show();
+                Assert.True(Ortam.Bekle(() => kapanan.IsDisposed));
+                Assert.Contains(ortam.Mesajlar, x => x.Contains("İnternete Bağlanılamadı!"));
+                Program.JsonUrl = adres;
                 Assert.Equal(new[] { "1 - Paketleme (2)", "2 - Dolum (1)", "3 - Diğer Makinalar (0)" }, Agac(m).Nodes.Cast<TreeNode>().Select(n => n.Text));
                 var paketleme = Grup(m, 1);
-                var makina = YeniMakina(m, 1, "Kesim Km-1", "4", "3");
+                // A processing time that is not a whole number is refused before anything is sent.
+                var form = MakinaFormu(new MakinaInsert(m, 1), "Kesim Km-1", "4", "1,5");
+                Tikla(form, "btnKaydet");
+                Assert.NotEmpty(A<ErrorProvider>(form, "errorProvider").GetError(A<TextBox>(form, "textBoxIslemeZamani")));
+                Yaz(form, "textBoxIslemeZamani", "3");
+                Tikla(form, "btnKaydet");
+                var makina = m.ListMakina.Single(x => x.Adi == "Kesim Km-1");
                 Assert.Equal(new[] { PM, SM, "KESİM KM-1" }, Adlar(paketleme));
                 Assert.Equal("1 - Paketleme (3)", paketleme.Text);
 
@@ -122,6 +136,11 @@ namespace ElneVio.Tests
                 A<Button>(m, "btnMalzemeEkle").PerformClick();
                 Assert.Equal(2400, SunucudakiMalzemeler(makina.Id, 5).Sum(x => x.ToplamTutari));
 
+                // Expenses that cannot be loaded show no breakdown; the next machine asks again.
+                Program.JsonUrl = "http://127.0.0.1:" + BosPort() + "/";
+                Sec(m, paketleme.Nodes["2"]);
+                Assert.False(Liste(m).Visible);
+                Program.JsonUrl = adres;
                 // From another machine's breakdown to this one.
                 Sec(m, paketleme.Nodes["1"]);
                 Assert.Equal("4.000,00 TL", Tutar(m, 10));
@@ -155,8 +174,11 @@ namespace ElneVio.Tests
                 // Into SM-50's cost, which holds Rulman already: only Sac Levha is added.
                 var hedef = paketleme.Nodes["2"].Nodes["1"];
                 Sec(m, hedef);
+                // Sorted by a column, the list shows each pasted material on its own row.
+                Ortam.Cagir(Liste(m), "OnColumnClick", new ColumnClickEventArgs(1));
                 Ortam.Cagir(m, "sagMenuMalzemePaste_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "Rulman 6204:2", "Sac Levha 2mm:12,5" }, SunucudakiMalzemeler(2, 1).Select(x => x.Adi + ":" + x.Miktari));
+                Assert.Equal(new[] { "Rulman 6204:2", "Sac Levha 2mm:12,5" }, Liste(m).Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + ":" + i.SubItems[2].Text));
                 Ortam.Cagir(m, "sagMenuMalzemePaste_Click", null, EventArgs.Empty);
                 Assert.Contains(ortam.Mesajlar, x => x.Contains("Seçtiğiniz malzemeler zaten eklenmiş!"));
 
@@ -202,10 +224,19 @@ namespace ElneVio.Tests
                 // Files picked as ChooseMedia_Click adds them after the file dialog.
                 var form = MakinaFormu(new MakinaInsert(m, makina, m.ListMakinaGroup), "Deneme Makinası", "2", "5");
                 Assert.True(A<Button>(form, "btnVideoSec").Visible);
-                A<DataGridView>(form, "dgvMakinaOzellikleri").Rows.Add("Güç", "5 kW");
+                var ozellikler = A<DataGridView>(form, "dgvMakinaOzellikleri");
+                ozellikler.Rows.Add("Güç", "5 kW");
+                // A file dropped on a feature row moves nothing.
+                var satir = ozellikler.PointToScreen(ozellikler.GetCellDisplayRectangle(0, 0, false).Location);
+                Ortam.Cagir(form, "DGV_DragDrop", ozellikler, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { resim }), 0, satir.X + 5, satir.Y + 5, DragDropEffects.All, DragDropEffects.Move));
                 Ortam.Cagir(form, "AddPictureBox", new Media { Url = resim, Type = Media.Types.Image }, 0);
                 Ortam.Cagir(form, "AddPictureBox", new Media { Url = video, Type = Media.Types.Video }, 1);
                 Assert.Empty(A<System.Collections.IList>(ortam.Sunucu, "hataRaporlari"));
+                // Out of range, the processing time is refused before anything is sent.
+                Yaz(form, "textBoxIslemeZamani", "40000");
+                Tikla(form, "btnKaydet");
+                Assert.Equal(2, Sunucudakiler().Single(x => x.Id == makina.Id).IslemeZamani);
+                Yaz(form, "textBoxIslemeZamani", "5");
                 A<Button>(form, "btnKaydet").PerformClick();
                 var kayit = Sunucudakiler().Single(x => x.Id == makina.Id);
                 Assert.Equal((2d, 5), (kayit.Adedi, kayit.IslemeZamani));
@@ -236,7 +267,7 @@ namespace ElneVio.Tests
         [Fact]
         public void MakinaGruplari_EkleAdDegistirSiralaSil_SiralamaDugmesi()
         {
-            using (new Ortam("uretim"))
+            using (var ortam = new Ortam("uretim"))
             {
                 var m = Modul();
                 var paketleme = Grup(m, 1);
@@ -253,12 +284,22 @@ namespace ElneVio.Tests
                 form.Show();
                 var liste = A<ListBox>(form, "lstBoxGroups");
                 Assert.True(Ortam.Bekle(() => liste.Items.Count == 2));
+                // A save with nothing changed (moved up and back) warns; a later save still goes through.
+                liste.SelectedIndex = 1;
+                Tikla(form, "BtnUp");
+                Tikla(form, "BtnDown");
+                Tikla(form, "BtnSave");
+                Assert.Contains(ortam.Mesajlar, x => x.Contains("herhangi bir değişiklik yapmadınız"));
                 A<TextBox>(form, "txtBoxGroup").Text = "Kesim";
                 A<Button>(form, "BtnAdd").PerformClick();
                 liste.SelectedIndex = 2;
                 A<Button>(form, "BtnUp").PerformClick();
                 liste.SelectedIndex = 2;
                 Ortam.Cagir(form, "RightMenuRename_Click", null, EventArgs.Empty);
+                // The name of another group, even a new one, is refused.
+                A<TextBox>(form, "txtBoxGroup").Text = "kesim";
+                A<Button>(form, "BtnRename").PerformClick();
+                Assert.Equal("Bu isimde bir grup zaten var!", A<ErrorProvider>(form, "errorProvider").GetError(A<TextBox>(form, "txtBoxGroup")));
                 A<TextBox>(form, "txtBoxGroup").Text = "Dolum Hattı";
                 A<Button>(form, "BtnRename").PerformClick();
                 liste.SelectedIndex = 0;
@@ -314,6 +355,10 @@ namespace ElneVio.Tests
                 // After a sort, a move saves the whole order shown: within the group (DM-8 dropped on
                 // SM-50), then, sorted again, out of the group (SM-50 by the Taşı menu) and back in at the end.
                 A<Button>(m, "btnMakinaSort").PerformClick();
+                // With no node selected after the sort, a right click on the tree opens no menu.
+                var menu = A<ContextMenuStrip>(m, "sagMenuMakinalar");
+                menu.Show(Agac(m), Point.Empty);
+                Assert.False(menu.Visible);
                 Ortam.Cagir(m, "MoveMakinaInGroup", dolum.Nodes["3"], 2);
                 Assert.Equal(new[] { KM, PM, DM, SM }, Adlar(dolum));
                 Assert.Equal(new[] { "4:1", "1:2", "3:3", "2:4" }, DolumSiralari());

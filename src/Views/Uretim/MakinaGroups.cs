@@ -40,7 +40,7 @@ namespace ElneVio.Views.Uretim
             }
             DbGroups = listGroup.Groups;
             // The list box shows ExistingGroups while DbGroups is kept as the baseline that
-            // BtnSave_Click compares against and then shrinks.
+            // BtnSave_Click compares against, on every save.
             var ExistingGroups = DbGroups.Clone();
             lstBoxGroups.Items.AddRange(ExistingGroups.ToArray());
             lstBoxGroups.DisplayMember = "Name";
@@ -221,6 +221,7 @@ namespace ElneVio.Views.Uretim
         {
             var groupsAdd = new List<MakinaGroup>();
             var groupsUpdate = new List<MakinaGroup>();
+            var groupsDelete = DbGroups.ToList();
 
             var listBoxCount = lstBoxGroups.Items.Count;
             for (int i = 0; i < listBoxCount; i++)
@@ -241,21 +242,21 @@ namespace ElneVio.Views.Uretim
                     {
                         groupsUpdate.Add(group);
                     }
-                    // Each matched group is removed from DbGroups, so after the loop DbGroups
-                    // holds only the groups missing from the list box, and Insert sends them as
-                    // the delete list.
-                    DbGroups.Remove(dbGroup);
+                    // Each matched group is removed from groupsDelete (a copy, so a later save
+                    // still finds the baseline), so after the loop groupsDelete holds only the
+                    // groups missing from the list box, and Insert sends them as the delete list.
+                    groupsDelete.Remove(dbGroup);
                 }
             }
             // Nothing is sent when there is nothing to add, nothing renamed or moved, and no
             // baseline group left over to delete.
-            if (groupsAdd.Count == 0 && groupsUpdate.Count == 0 && DbGroups.Count == 0)
+            if (groupsAdd.Count == 0 && groupsUpdate.Count == 0 && groupsDelete.Count == 0)
             {
                 MessageBox.Show("Grup Listesinde herhangi bir değişiklik yapmadınız.", "Değişiklik Yapılmadı",
                     MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            Insert(groupsAdd, groupsUpdate, DbGroups);
+            Insert(groupsAdd, groupsUpdate, groupsDelete);
         }
 
         private void Insert(List<MakinaGroup> groupsAdd, List<MakinaGroup> groupsUpdate, List<MakinaGroup> groupsDelete)
@@ -288,8 +289,8 @@ namespace ElneVio.Views.Uretim
                     var groups = new List<MakinaGroup>();
                     foreach (MakinaGroup group in lstBoxGroups.Items)
                     {
-                        // New groups are matched back by exact, case-sensitive name. BtnEkle_Click
-                        // rejects case-insensitive duplicates, so at most one added group matches.
+                        // New groups are matched back by exact, case-sensitive name. BtnEkle_Click and
+                        // BtnRename_Click reject case-insensitive duplicates, so at most one group matches.
                         var foundGroup = groupsAdd.SingleOrDefault(g => g.Name.Equals(group.Name));
                         if (foundGroup != null)
                         {
@@ -345,7 +346,7 @@ namespace ElneVio.Views.Uretim
 
                 // Sürüklenen eleman imleç halindeyken okunması için ListBox'un üzerinde doğru konumda bir etiket oluşturuluyor.
                 var dragSize = SystemInformation.DragSize;
-                dragBoxFromMouseDown = new Rectangle(new Point(e.X + dragSize.Width / 2, e.Y), dragSize);
+                dragBoxFromMouseDown = new Rectangle(new Point(e.X - dragSize.Width / 2, e.Y - dragSize.Height / 2), dragSize);
                 var selectedItem = (MakinaGroup)lstBoxGroups.SelectedItem;
                 CursorLabel.Text = selectedItem.Name;
                 CursorLabel.Location = e.Location;
@@ -424,12 +425,24 @@ namespace ElneVio.Views.Uretim
 
         private void BtnRename_Click(object sender, EventArgs e)
         {
+            // A name is refused as in BtnEkle_Click; the group may keep its own name.
+            string grup = txtBoxGroup.Text.Trim();
+            if (String.IsNullOrEmpty(grup) || grup.ToLower() == PlaceholderText.ToLower())
+            {
+                errorProvider.SetError(txtBoxGroup, "Grup ismi boş olamaz!");
+                return;
+            }
+            if (lstBoxGroups.Items.Cast<MakinaGroup>().Any(g => g != lstBoxGroups.SelectedItem && String.Equals(g.Name, grup, StringComparison.CurrentCultureIgnoreCase)) || grup.ToLower() == "diğer makinalar")
+            {
+                errorProvider.SetError(txtBoxGroup, "Bu isimde bir grup zaten var!");
+                return;
+            }
             // The item is removed and reinserted because the ListBox does not redraw an item's
             // text when only its Name property changes.
             int index = lstBoxGroups.Items.IndexOf(lstBoxGroups.SelectedItem);
             var group = (MakinaGroup)lstBoxGroups.SelectedItem;
             lstBoxGroups.Items.RemoveAt(index);
-            group.Name = txtBoxGroup.Text.Trim();
+            group.Name = grup;
             lstBoxGroups.Items.Insert(index, group);
             SetAsPlaceholder();
             SetButtonsPosition(false);

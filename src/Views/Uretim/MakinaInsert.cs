@@ -138,8 +138,14 @@ namespace ElneVio.Views.Uretim
                 await Task.Factory.StartNew(() =>
                 {
                     MakinaGroup.Liste response = WebService.RequestGetAll<MakinaGroup.Liste>("MakinaGroupsGetAll", MenuSayfasi.kullanici.SirketId, null);
-                    ListMakinaGroup = response.Groups;
+                    ListMakinaGroup = response?.Groups;
                 });
+                // A failed request (the user is told) closes the form, as MakinaGroups does.
+                if (ListMakinaGroup == null)
+                {
+                    Close();
+                    return;
+                }
                 // Id 0 is the pseudo-group for machines outside any group, and it matches the
                 // default groupId of the insert constructor. It is appended only to a fetched
                 // list, not to one passed in.
@@ -208,9 +214,15 @@ namespace ElneVio.Views.Uretim
 
             // Empty fields are sent as "0". The server receives the text itself, while the local
             // model gets the parsed value. Convert.ToInt16 accepts only whole numbers from -32768
-            // to 32767.
+            // to 32767, so any other processing time is refused here, before anything is sent.
             var adedi = textBoxAdedi.Text == "" ? "0" : textBoxAdedi.Text.Trim();
             var islemeZamani = textBoxIslemeZamani.Text == "" ? "0" : textBoxIslemeZamani.Text.Trim();
+            if (!short.TryParse(islemeZamani, out _))
+            {
+                this.Cursor = Cursors.Default;
+                ControlHelpers.ErrorProviderGoster(errorProvider, textBoxIslemeZamani, "İşleme zamanı 32767'ye kadar bir tam sayı olmalıdır.", ErrorIconAlignment.MiddleRight);
+                return;
+            }
 
             switch (islem)
             {
@@ -893,6 +905,10 @@ namespace ElneVio.Views.Uretim
             if (rowIndexOfItemUnderMouseToDrop != -1 && e.Effect == DragDropEffects.Move)
             {
                 DataGridViewRow rowToMove = e.Data.GetData(typeof(DataGridViewRow)) as DataGridViewRow;
+                // A drop that carries no row (a file) or the empty new-entry row moves nothing. A
+                // row dropped on the new-entry row goes last, just before it.
+                if (rowToMove == null || rowToMove.IsNewRow) return;
+                if (dgv.Rows[rowIndexOfItemUnderMouseToDrop].IsNewRow) rowIndexOfItemUnderMouseToDrop--;
 
                 // The row is removed first, then inserted at the target index, so later rows have
                 // already shifted. For example, dragging row 1 onto row 3 leaves it just after the

@@ -100,10 +100,16 @@ namespace ElneVio.Views.Uretim
 			sagMenuMakinalar.SagMenuRename.Click += SagMenuRename_Click;
 			sagMenuMakinalar.SagMenuAddMakina.Click += SagMenuAddMakina_Click;
 			// Menu items depend on the node level: 0 is a group, 1 is a machine, 2 is a materials
-			// cost.
+			// cost. With no node selected (a right click on empty space after a sort or a delete)
+			// the menu does not open.
 			sagMenuMakinalar.Opening += (s, args) =>
 			{
 				TreeNode tn = treeViewMakinalar.SelectedNode;
+				if (tn == null)
+				{
+					args.Cancel = true;
+					return;
+				}
 				bool lvl0 = tn.Level == 0;
 				bool lvl1 = tn.Level == 1;
 				bool lvl2 = tn.Level == 2;
@@ -395,11 +401,17 @@ namespace ElneVio.Views.Uretim
 					listViewMalzemeler.Groups.Clear();
 					listViewMalzemeler.Items.Clear();
 					listViewMalzemeler.ContextMenuStrip = null;
-					// Current expenses are fetched only the first time a machine is shown and then
-					// reused for the life of the form.
+					// Current expenses are fetched the first time a machine is shown and then reused
+					// for the life of the form. A failed fetch (the user is told) shows no breakdown;
+					// the hidden list and the unchanged lastNode make the next selection start over.
 					if (GuncelGiderler == null)
 					{
 						GuncelGiderler = GetGuncelGiderler();
+						if (GuncelGiderler == null)
+						{
+							listViewMalzemeler.Visible = false;
+							return;
+						}
 					}
 					// Must run before the loop below, because GetMaliyetTutari reads the Tutari
 					// values set here.
@@ -674,12 +686,15 @@ namespace ElneVio.Views.Uretim
 				{
 					return;
 				}
+				// A sorter left from a column click (after AfterSelect cleared it) would move each
+				// new item from the end, so it goes here too.
+				listViewMalzemeler.ListViewItemSorter = null;
 				int count = listViewMalzemeler.Items.Count;
 				foreach (var item in malzemeler)
 				{
 					count++;
-					// The new item is always last, because the sorter was cleared in AfterSelect,
-					// so index count - 1 addresses it.
+					// The new item is always last, because the sorter was cleared above, so index
+					// count - 1 addresses it.
 					listViewMalzemeler.Items.Add(item.Id.ToString(), count.ToString(), 0);
 					listViewMalzemeler.Items[count - 1].SubItems.Add(item.Adi);
 					listViewMalzemeler.Items[count - 1].SubItems.Add(item.Miktari.ToString());
@@ -846,7 +861,12 @@ namespace ElneVio.Views.Uretim
 
 				var depoGetAll = WebService.RequestGetAll<Malzeme.Liste>("DepoGetAll", MenuSayfasi.kullanici.SirketId, null);
 				if (depoGetAll == null)
+				{
+					// The cursor comes back, and the search is unsubscribed: the next call subscribes it again.
+					txtBoxAra.TextChanged -= txtBoxAra_TextChanged;
+					this.Cursor = Cursors.Default;
 					return;
+				}
 				listDepo = new BindingList<Malzeme>(depoGetAll.Malzemeler);
 
 				dgvDepo.DataSource = listDepo;
@@ -1607,6 +1627,8 @@ namespace ElneVio.Views.Uretim
 					{
 						CursorLabel.Visible = true;
 						treeViewMakinalar.DoDragDrop(treeViewMakinalar.SelectedNode, DragDropEffects.Move);
+						// DoDragDrop returns when the drag ends, on the tree or not.
+						CursorLabel.Visible = false;
 					}
 				}
 			}
