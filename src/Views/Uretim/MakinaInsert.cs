@@ -220,7 +220,7 @@ namespace ElneVio.Views.Uretim
             if (!short.TryParse(islemeZamani, out _))
             {
                 this.Cursor = Cursors.Default;
-                ControlHelpers.ErrorProviderGoster(errorProvider, textBoxIslemeZamani, "İşleme zamanı 32767'ye kadar bir tam sayı olmalıdır.", ErrorIconAlignment.MiddleRight);
+                ControlHelpers.ErrorProviderGoster(errorProvider, textBoxIslemeZamani, "İşleme zamanı 32767'ye kadar bir tam sayı olmalıdır.", ErrorIconAlignment.MiddleLeft);
                 return;
             }
 
