@@ -284,7 +284,8 @@ namespace ElneVio.Tests
                 form.Show();
                 var liste = A<ListBox>(form, "lstBoxGroups");
                 Assert.True(Ortam.Bekle(() => liste.Items.Count == 2));
-                // A save with nothing changed (moved up and back) warns; a later save still goes through.
+                // A save with nothing changed (moved up and back) warns; a later save still goes
+                // through.
                 liste.SelectedIndex = 1;
                 Tikla(form, "BtnUp");
                 Tikla(form, "BtnDown");

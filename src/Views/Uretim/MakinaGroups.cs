@@ -289,8 +289,9 @@ namespace ElneVio.Views.Uretim
                     var groups = new List<MakinaGroup>();
                     foreach (MakinaGroup group in lstBoxGroups.Items)
                     {
-                        // New groups are matched back by exact, case-sensitive name. BtnEkle_Click and
-                        // BtnRename_Click reject case-insensitive duplicates, so at most one group matches.
+                        // New groups are matched back by exact, case-sensitive name. BtnEkle_Click
+                        // and BtnRename_Click reject case-insensitive duplicates, so at most one
+                        // group matches.
                         var foundGroup = groupsAdd.SingleOrDefault(g => g.Name.Equals(group.Name));
                         if (foundGroup != null)
                         {

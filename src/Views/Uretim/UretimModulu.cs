@@ -401,9 +401,10 @@ namespace ElneVio.Views.Uretim
 					listViewMalzemeler.Groups.Clear();
 					listViewMalzemeler.Items.Clear();
 					listViewMalzemeler.ContextMenuStrip = null;
-					// Current expenses are fetched the first time a machine is shown and then reused
-					// for the life of the form. A failed fetch (the user is told) shows no breakdown;
-					// the hidden list and the unchanged lastNode make the next selection start over.
+					// Current expenses are fetched the first time a machine is shown and then
+					// reused for the life of the form. A failed fetch (the user is told) shows no
+					// breakdown; the hidden list and the unchanged lastNode make the next selection
+					// start over.
 					if (GuncelGiderler == null)
 					{
 						GuncelGiderler = GetGuncelGiderler();
@@ -862,7 +863,8 @@ namespace ElneVio.Views.Uretim
 				var depoGetAll = WebService.RequestGetAll<Malzeme.Liste>("DepoGetAll", MenuSayfasi.kullanici.SirketId, null);
 				if (depoGetAll == null)
 				{
-					// The cursor comes back, and the search is unsubscribed: the next call subscribes it again.
+					// The cursor comes back, and the search is unsubscribed: the next call
+					// subscribes it again.
 					txtBoxAra.TextChanged -= txtBoxAra_TextChanged;
 					this.Cursor = Cursors.Default;
 					return;
